@@ -1,0 +1,191 @@
+using Android.Util;
+using System;
+
+namespace WelroTro.Classes
+{
+    public static class clsFunktionen
+    {
+        private static System.Globalization.NumberFormatInfo provider = new System.Globalization.NumberFormatInfo();
+
+        static clsFunktionen()
+        {
+            provider.NumberDecimalSeparator = ".";
+        }
+
+        internal static TimeSpan GetTimeSpanFromHourString(string Value)
+        {
+            string[] strSplit = Value.Split('h');
+            TimeSpan tsRet = new TimeSpan(0);
+
+            if (strSplit.Length != 2)
+                return tsRet;
+
+
+            int iHour = Convert.ToInt32(strSplit[0]);
+            int iMin = Convert.ToInt32(strSplit[1]);
+            tsRet = new TimeSpan(iHour, iMin, 0);
+
+            return tsRet;
+        }
+
+        internal static int GetIntValue(string s)
+        {
+            int iRet = 0;
+
+            try
+            {
+                if (s != "")
+                    iRet = Convert.ToInt32(s);
+                else
+                    iRet = -1;
+            }
+            catch
+            {
+                iRet = -1;
+            }
+
+            return iRet;
+        }
+
+        internal static int GetIntValue(string s, int iInitialValue)
+        {
+            int iRet = 0;
+
+            try
+            {
+                if (s != "")
+                    iRet = Convert.ToInt32(s);
+                else
+                    iRet = iInitialValue;
+            }
+            catch
+            {
+                iRet = iInitialValue;
+            }
+
+            return iRet;
+        }
+
+        internal static int GetIntValue(object s)
+        {
+            int iRet = 0;
+
+            try
+            {
+                if ((s != null) && (s.ToString() != ""))
+                    iRet = Convert.ToInt32(s);
+                else
+                    iRet = 0;
+            }
+            catch
+            {
+                iRet = -1;
+            }
+
+            return iRet;
+        }
+
+        internal static long GetInt64Value(object s)
+        {
+            long iRet = 0;
+
+            try
+            {
+                if ((s != null) && (s.ToString() != ""))
+                    iRet = Convert.ToInt64(s);
+                else
+                    iRet = 0;
+            }
+            catch
+            {
+                iRet = -1;
+            }
+
+            return iRet;
+        }
+
+        internal static long GetInt64Value(string s)
+        {
+            long iRet = 0;
+
+            try
+            {
+                if ((s != null) && (s.ToString() != ""))
+                    iRet = Convert.ToInt64(s);
+                else
+                    iRet = 0;
+            }
+            catch
+            {
+                iRet = -1;
+            }
+
+            return iRet;
+        }
+
+        internal static double GetDoubleValue(object s)
+        {
+            double iRet = 0;
+
+            try
+            {
+                if (s.ToString() != "")
+                    iRet = Convert.ToDouble(s.ToString().Replace(",", "."), provider);
+                else
+                    iRet = 0;
+            }
+            catch
+            {
+                iRet = -1;
+            }
+
+            return iRet;
+        }
+
+        internal static double GetDoubleValueZero(object s)
+        {
+            double iRet = 0;
+
+            try
+            {
+                if (s.ToString() != "")
+                    iRet = Convert.ToDouble(s);
+                else
+                    iRet = 0;
+            }
+            catch
+            {
+                iRet = 0;
+            }
+
+            return iRet;
+        }
+
+        internal static bool GetBoolValue(object s)
+        {
+            bool bRet = false;
+
+            try
+            {
+                if ((s.ToString() == "1") || (s.ToString().ToUpper() == "TRUE"))
+                    bRet = true;
+                else
+                    bRet = false;
+            }
+            catch
+            {
+                bRet = false;
+            }
+
+            return bRet;
+        }
+
+        internal static int GetPixel(int dp)
+        {
+            DisplayMetrics displayMetrics = Android.App.Application.Context.Resources.DisplayMetrics;
+            int px = (int)Math.Round((double)(dp * (displayMetrics.Xdpi / (float)Android.Util.DisplayMetricsDensity.Medium)));
+            return px;
+        }
+    }
+
+}

@@ -1,0 +1,45 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+using AndroidX.Fragment.App;
+
+using WelroTro.Classes;
+using Android.Provider;
+
+namespace WelroTro.Fragments
+{
+    public class ProgressDialogueFragment : AndroidX.Fragment.App.DialogFragment
+    {
+        string status;
+        clsWelroTroApi api = new clsWelroTroApi();
+
+        public ProgressDialogueFragment(string _status)
+        {
+            this.status = _status;
+        }
+
+        public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+
+            View v = inflater.Inflate(Resource.Layout.ProgressDialog, container, false);
+
+            // access the message TextView and set it to the message
+            TextView textView = (TextView)v.FindViewById(Resource.Id.lblMessageProgressBar);
+            textView.Text = this.status;
+
+            // return the inflated view
+
+            return v;
+        }
+    }
+}
