@@ -13,14 +13,13 @@ using AndroidX.AppCompat.App;
 
 using WelroTro.Activities;
 using WelroTro.Classes;
+using WelroTro.DataModels;
 using WelroTro.Fragments;
 using System.Xml;
 using Android.Nfc;
 using Android.Graphics;
-using Xamarin.Essentials;
 using Plugin.Permissions;
 using System.Text;
-using WelroTro.Services;
 using AndroidX.Core.Content;
 using Android;
 using Android.Util;
@@ -28,7 +27,7 @@ using Android.Util;
 namespace WelroTro
 {
 
-    [Activity(Label = "@string/app_name", MainLauncher = false, Exported = true)]
+    [Activity(Label = "@string/app_name", MainLauncher = true, Exported = true)]
     [IntentFilter(new[] { global::Android.Nfc.NfcAdapter.ActionNdefDiscovered },
                         DataMimeType = ViewApeMimeType,
                         Categories = new string[] { global::Android.Content.Intent.CategoryDefault })]

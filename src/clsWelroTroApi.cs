@@ -2,18 +2,27 @@ using System.Threading.Tasks;
 using System;
 using System.Xml;
 using WelroTro.WelroTroAPI;
+using WelroTro.DataModels;
 
 namespace WelroTro
 {
     // Hier sind alle Webservice mit Rückgabetyp von WelroTroAPI.api Klasse anlegen!
     public class clsWelroTroApi
     {
-        public string strEndpoint = "";
+        public string strEndpoint = Environment.GetEnvironmentVariable("WELROTRO_ENDPOINT") ?? "";
         /// <summary>
         /// This one proxy instance is shared by every method of this wrapper, so calls started in
         /// parallel go through the same object.
         /// </summary>
         public api api = new api();
+
+        public clsWelroTroApi()
+        {
+            if (strEndpoint != "")
+            {
+                api.Url = strEndpoint;
+            }
+        }
 
 
 

@@ -14,7 +14,6 @@ using AndroidX.CardView.Widget;
 using AndroidX.Core.App;
 using Android;
 using Android.Content.PM;
-using static Android.Icu.Text.CaseMap;
 using Android.Graphics;
 
 

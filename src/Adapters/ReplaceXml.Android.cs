@@ -8,10 +8,8 @@ using Android.Widget;
 using Android.Content;
 using AndroidX.RecyclerView.Widget;
 using WelroTro.DataModels;
-using WelroTro.Controller;
 using WelroTro.Classes;
 using Android.App;
-using WelroTro.Dialogs;
 using static AndroidX.RecyclerView.Widget.RecyclerView;
 
 namespace WelroTro.Adapters

@@ -2,7 +2,7 @@ using WelroTro.DataModels;
 
 namespace WelroTro.DataModels
 {
-    class clsBitmap
+    public class clsBitmap
     {
         public byte[] Bild { get; set; }
     }

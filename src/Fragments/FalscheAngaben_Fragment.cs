@@ -14,10 +14,8 @@ using AndroidX.Fragment.App;
 using Newtonsoft.Json;
 
 using WelroTro.Classes;
-using ChatBarView;
 using Java.Util;
 using Android.Provider;
-using static Android.Graphics.ColorSpace;
 
 namespace WelroTro.Fragments
 {

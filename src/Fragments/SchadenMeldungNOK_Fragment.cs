@@ -14,7 +14,6 @@ using AndroidX.Fragment.App;
 using Newtonsoft.Json;
 
 using WelroTro.Classes;
-using ChatBarView;
 using Java.Util;
 using Android.Provider;
 
