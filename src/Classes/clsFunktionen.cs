@@ -1,5 +1,7 @@
 using Android.Util;
 using System;
+using System.Collections.Generic;
+using System.Xml;
 
 namespace WelroTro.Classes
 {
@@ -26,6 +28,33 @@ namespace WelroTro.Classes
             tsRet = new TimeSpan(iHour, iMin, 0);
 
             return tsRet;
+        }
+
+        /// <summary>
+        /// Liest eine Liste des Webservice (ein Element je Datensatz, ein Element je Eigenschaft) in Objekte der Klasse T
+        /// </summary>
+        internal static List<T> GetListe<T>(XmlElement xmlElement) where T : new()
+        {
+            List<T> liste = new List<T>();
+
+            if (xmlElement != null)
+            {
+                foreach (XmlNode xmlNode in xmlElement.ChildNodes)
+                {
+                    T obj = new T();
+                    foreach (XmlNode xmlNodeData in xmlNode.ChildNodes)
+                    {
+                        var property = typeof(T).GetProperty(xmlNodeData.Name);
+                        if (property != null)
+                        {
+                            property.SetValue(obj, property.PropertyType == typeof(byte[]) ? Convert.FromBase64String(xmlNodeData.InnerText) : Convert.ChangeType(xmlNodeData.InnerText, property.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
+                        }
+                    }
+                    liste.Add(obj);
+                }
+            }
+
+            return liste;
         }
 
         internal static int GetIntValue(string s)

@@ -66,7 +66,7 @@ namespace Android.Content
 
     public class Intent : Java.Lang.Object
     {
-        public const string ActionView = "android.intent.action.VIEW", CategoryDefault = "android.intent.category.DEFAULT";
+        public const string ActionView = "android.intent.action.VIEW", ActionGetContent = "android.intent.action.GET_CONTENT", CategoryDefault = "android.intent.category.DEFAULT";
         public Intent(string action, Android.Net.Uri uri = null) { Action = action; Data = uri; }
         public Intent(Context context, Type type) { Ziel = type; }
         public Type Ziel { get; }
@@ -107,6 +107,7 @@ namespace Android.Content
 
     public class ContentResolver
     {
+        public System.IO.Stream OpenInputStream(Android.Net.Uri uri) => System.IO.File.OpenRead(uri.Path);
         public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
             => Android.Device.Device.Current.ContentProvider.TryGetValue(uri.ToString(), out var zeilen) ? new Android.Database.Cursor(zeilen) : null;
     }

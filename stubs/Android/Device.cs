@@ -67,7 +67,11 @@ namespace Android.Device
                 switch (teile[0])
                 {
                     case "screen": break;
-                    case "type": ((TextView)Finde(Teil(1), -1)).Text = teile.Length > 2 ? teile[2] : ""; break;
+                    case "type":
+                        var feld = Finde(Teil(1), -1);
+                        if (feld is NumberPicker picker) picker.Value = int.Parse(Teil(2));
+                        else ((EditText)feld).Text = Teil(2);
+                        break;
                     case "click": Finde(Teil(1), teile.Length > 2 ? int.Parse(Teil(2)) : -1).PerformClick(); break;
                     case "back": Oben?.OnBackPressed(); break;
                     case "alert":
