@@ -210,6 +210,7 @@ namespace Android.Device
             string text = v is TextView t ? t.Text : v is ImageButton b ? b.Text : null;
             if (v is CompoundButton c && c.Checked) text = "[x] " + text;
             if (v is NumberPicker p) text = $"{p.Value} ({p.MinValue}..{p.MaxValue})";
+            if (v is ImageView r && r.Ressource != 0) text = $"[{Name("Drawable", r.Ressource)}]";
             if (v is ImageView i && i.Bild != null) text = (text != null ? text + " " : "") + $"[picture {i.Bild.Bytes.Length} bytes]";
             if (v.Id != 0 || !string.IsNullOrEmpty(text))
                 Zeige(einzug + (v.Id != 0 ? Name("Id", v.Id) : "-") + " " + v.GetType().Name + (text != null ? " \"" + text + "\"" : ""));

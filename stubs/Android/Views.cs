@@ -94,7 +94,8 @@ namespace Android.Widget
         public ImageView(Context context) : base(context) { }
         public Bitmap Bild { get; private set; }
         public void SetImageBitmap(Bitmap bitmap) => Bild = bitmap;
-        public void SetImageResource(int id) { }
+        internal int Ressource;
+        public void SetImageResource(int id) => Ressource = id;
     }
     public class ImageButton : ImageView { public ImageButton(Context context) : base(context) { } public string Text { get; set; } }
     public class ProgressBar : View { public ProgressBar(Context context) : base(context) { } }
