@@ -87,6 +87,16 @@ namespace Android.Device
                         intent.PutExtra(Android.Nfc.NfcAdapter.ExtraNdefMessages, new Android.OS.IParcelable[] { new Android.Nfc.NdefMessage(new Android.Nfc.NdefRecord(Encoding.UTF8.GetBytes(zeile.Trim().Substring(4)))) });
                         StarteActivity(intent);
                         break;
+                    case "astrata":
+                        // The Astrata DriverLinc app: its msisdn row and a LOGGED_IN driver event; the driver then comes back to the app.
+                        var a = zeile.Trim().Split(new[] { ' ' }, 6);
+                        if (a.Length < 6) throw new ArgumentException("astrata MSISDN DRIVERID COMPANYID CARDID NAME");
+                        const string astrata = "content://eu.astrata.add.providers.DriverLincProvider/";
+                        ContentProvider[astrata + "msisdn"] = new List<Dictionary<string, string>> { new Dictionary<string, string> { ["value"] = a[1], ["live"] = "1" } };
+                        if (!ContentProvider.ContainsKey(astrata + "driverlogevents")) ContentProvider[astrata + "driverlogevents"] = new List<Dictionary<string, string>>();
+                        ContentProvider[astrata + "driverlogevents"].Add(new Dictionary<string, string> { ["DriverId"] = a[2], ["Event"] = "LOGGED_IN", ["CompanyId"] = a[3], ["DriverCardId"] = a[4], ["DriverName"] = a[5], ["Timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString() });
+                        if (Oben != null) { Oben.Lebenszyklus("pause"); Oben.Lebenszyklus("restart"); }
+                        break;
                     case "gps": Standort = new Android.Locations.Location { Latitude = double.Parse(Teil(1), System.Globalization.CultureInfo.InvariantCulture), Longitude = double.Parse(Teil(2), System.Globalization.CultureInfo.InvariantCulture) }; break;
                     case "photo":
                         var (von, code) = anfrage ?? throw new ArgumentException("the app has asked for no picture");
@@ -177,7 +187,7 @@ namespace Android.Device
             var a = Oben ?? throw new ArgumentException("no activity is shown");
             if (a.Dialoge.LastOrDefault() is AndroidX.AppCompat.App.AlertDialog) throw new ArgumentException("an alert is shown: answer it with 'alert BUTTON'");
             var wurzel = (a.Dialoge.LastOrDefault() as AndroidX.Fragment.App.DialogFragment)?.Inhalt ?? a.Inhalt;
-            int nummer = Wert("Id", id);
+            int nummer = Felder("Id").Any(f => f.Name == id) ? Wert("Id", id) : throw new ArgumentException("no view id " + id);
             return Suche(wurzel, nummer, zeile) ?? throw new ArgumentException($"no visible view {id}" + (zeile >= 0 ? " in row " + zeile : ""));
         }
 
