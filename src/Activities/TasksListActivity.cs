@@ -96,15 +96,14 @@ namespace WelroTro.Activities
         }
 
         /// <summary>
-        /// Lädt die offenen oder die abgeschlossenen Aufgaben; für ein Fahrzeug wird kein Fahrer mitgeschickt.
+        /// Lädt die offenen oder die abgeschlossenen Aufgaben
         /// </summary>
         private async System.Threading.Tasks.Task GetTasks(bool bNurAbgeschlossen)
         {
             bAbgeschlossen = bNurAbgeschlossen;
-            int iDriver = iVehicleId > 0 ? 0 : iDriverId;
 
             ShowProgressDialogue(this.Resources.GetString(Resource.String.text_loading_data));
-            XmlElement Ausgabe = bAbgeschlossen ? await api.GetTasksListAbgeschlossen(strCompany, iDriver, iVehicleId, iBenutzerId) : await api.GetTasksList(strCompany, iDriver, iVehicleId, iBenutzerId);
+            XmlElement Ausgabe = bAbgeschlossen ? await api.GetTasksListAbgeschlossen(strCompany, iDriverId, iVehicleId, iBenutzerId) : await api.GetTasksList(strCompany, iDriverId, iVehicleId, iBenutzerId);
             CloseProgressDialogue();
 
             lstTasks = clsFunktionen.GetListe<clsTask>(Ausgabe);

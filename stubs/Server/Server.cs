@@ -241,7 +241,7 @@ namespace WelroTro.Server
             return Obj("DriverLicenceCheckMitFsSeqNr", ("Status", status), ("Reason", reason), ("DriverId", I("iDriverId")));
         }
 
-        Func<XElement, bool> Owner(int d, int v, int u) => t => d != 0 ? N(t, "DriverId") == d : v != 0 ? N(t, "VehicleId") == v : u != 0 && N(t, "BenutzerId") == u;
+        Func<XElement, bool> Owner(int d, int v, int u) => t => v != 0 ? N(t, "VehicleId") == v : d != 0 ? N(t, "DriverId") == d : u != 0 && N(t, "BenutzerId") == u;
         static bool Offen(XElement t) => A(t, "Status") == "0" || A(t, "Status") == "2";
 
         XElement TasksCounter(int d, int v, int u)
