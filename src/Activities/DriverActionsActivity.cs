@@ -740,9 +740,7 @@ namespace WelroTro.Activities
                                         clsDriverFunktionen.MessagingTranslation = true;
                                         break;
                                     case "U_LI":
-                                        // U_LI sets Links to false. A true value is never set on
-                                        // this path.
-                                        clsDriverFunktionen.Links = false;
+                                        clsDriverFunktionen.Links = true;
                                         break;
                                 }
 
