@@ -133,7 +133,7 @@ namespace WelroTro.Server
                     if (ById("Fahrer", I("iDriverID")) == null) return false;
                     var img = B("Image");
                     F.Add(new XElement("Abwesenheit", new XAttribute("Id", Next("Abwesenheit")), new XAttribute("DriverId", I("iDriverID")), new XAttribute("Art", I("iAbwesenheitArt")), new XAttribute("DatumVon", Now(T("dtVon"))), new XAttribute("DatumBis", Now(T("dtBis"))),
-                        new XAttribute("Status", 0), new XAttribute("Grund", P("strGrund")), new XAttribute("TimestampAnlage", Now()), new XAttribute("FotoGesendet", img.Length > 0 ? 1 : 0), img.Length > 0 ? new XElement("Bild", Convert.ToBase64String(img)) : null));
+                        new XAttribute("Status", 0), new XAttribute("Grund", P("strGrund")), new XAttribute("TimestampAnlage", Now(DateTime.UtcNow)), new XAttribute("FotoGesendet", img.Length > 0 ? 1 : 0), img.Length > 0 ? new XElement("Bild", Convert.ToBase64String(img)) : null));
                     return true;
                 case "GetUrlaubsList": return Abwesenheiten(1);
                 case "GetKrankheitsList": return Abwesenheiten(2);
