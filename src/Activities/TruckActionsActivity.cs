@@ -64,8 +64,12 @@ namespace WelroTro.Activities
             CardViewPaletten.Visibility = ViewStates.Gone;
 
             InventarCheckLayout = FindViewById<LinearLayout>(Resource.Id.InventarCheckLayout);
+
             SchaedenListeLayout = FindViewById<LinearLayout>(Resource.Id.SchaedenListeLayout);
+            SchaedenListeLayout.Click += SchaedenListeLayout_Click;
+
             SchadenMeldenLayout = FindViewById<LinearLayout>(Resource.Id.SchadenMeldenLayout);
+            SchadenMeldenLayout.Click += SchadenMeldenLayout_Click;
 
             AufgabenLayout = FindViewById<LinearLayout>(Resource.Id.AufgabenLayout);
             AufgabenLayout.Click += AufgabenLayout_Click;
@@ -177,6 +181,24 @@ namespace WelroTro.Activities
             }
 
             textViewSchaedenAnzahl.Text = (await api.GetAnzahlSchadenmeldungen(strCompany, iVehicleId)).ToString();
+        }
+
+        void SchaedenListeLayout_Click(object sender, EventArgs e)
+        {
+            Intent IntentBekannteSchaeden = new Intent(this, typeof(BekannteSchaedenActivity));
+            IntentBekannteSchaeden.PutExtra("Company", strCompany);
+            IntentBekannteSchaeden.PutExtra("VehicleName", strVehicleName);
+            IntentBekannteSchaeden.PutExtra("VehicleId", iVehicleId.ToString());
+            this.StartActivity(IntentBekannteSchaeden);
+        }
+
+        void SchadenMeldenLayout_Click(object sender, EventArgs e)
+        {
+            Intent IntentSchadenMelden = new Intent(this, typeof(SchadenMeldenActivity));
+            IntentSchadenMelden.PutExtra("Company", strCompany);
+            IntentSchadenMelden.PutExtra("VehicleName", strVehicleName);
+            IntentSchadenMelden.PutExtra("VehicleId", iVehicleId.ToString());
+            this.StartActivity(IntentSchadenMelden);
         }
 
         void AufgabenLayout_Click(object sender, EventArgs e)

@@ -206,7 +206,7 @@ namespace Android.Graphics
     public class Bitmap : Java.Lang.Object { internal byte[] Bytes; public int Width => 1; public int Height => 1; }
     public static class BitmapFactory
     {
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => new Bitmap { Bytes = data.Skip(offset).Take(length).ToArray() };
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => length == 0 ? null : new Bitmap { Bytes = data.Skip(offset).Take(length).ToArray() };
         public static Bitmap DecodeResource(Android.Content.Res.Resources res, int id) => new Bitmap { Bytes = new byte[0] };
     }
     public struct Color { public static Color Red, Green, Gray, Black, White, Transparent; public static Color ParseColor(string s) => new Color(); }
