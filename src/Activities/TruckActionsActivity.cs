@@ -64,6 +64,7 @@ namespace WelroTro.Activities
             CardViewPaletten.Visibility = ViewStates.Gone;
 
             InventarCheckLayout = FindViewById<LinearLayout>(Resource.Id.InventarCheckLayout);
+            InventarCheckLayout.Click += InventarCheckLayout_Click;
 
             SchaedenListeLayout = FindViewById<LinearLayout>(Resource.Id.SchaedenListeLayout);
             SchaedenListeLayout.Click += SchaedenListeLayout_Click;
@@ -181,6 +182,15 @@ namespace WelroTro.Activities
             }
 
             textViewSchaedenAnzahl.Text = (await api.GetAnzahlSchadenmeldungen(strCompany, iVehicleId)).ToString();
+        }
+
+        void InventarCheckLayout_Click(object sender, EventArgs e)
+        {
+            Intent IntentInventarCheck = new Intent(this, typeof(InventarCheckActivity));
+            IntentInventarCheck.PutExtra("Company", strCompany);
+            IntentInventarCheck.PutExtra("VehicleName", strVehicleName);
+            IntentInventarCheck.PutExtra("VehicleId", iVehicleId.ToString());
+            this.StartActivity(IntentInventarCheck);
         }
 
         void SchaedenListeLayout_Click(object sender, EventArgs e)

@@ -132,11 +132,11 @@ namespace Android.Widget
         public void SetSelection(int position) { }
     }
 
+    public enum ToastLength { Short, Long }
     public class Toast
     {
         private readonly string text;
         private Toast(string text) { this.text = text; }
-        public enum ToastLength { Short, Long }
         public static Toast MakeText(Context context, string text, ToastLength length) => new Toast(text);
         public void Show() => Android.Device.Device.Current.Zeige("toast: " + text);
     }
