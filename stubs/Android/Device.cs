@@ -223,7 +223,7 @@ namespace Android.Device
             if (v is ImageView r && r.Ressource != 0) text = $"[{Name("Drawable", r.Ressource)}]";
             if (v is ImageView i && i.Bild != null) text = (text != null ? text + " " : "") + $"[picture {i.Bild.Bytes.Length} bytes]";
             if (v.Id != 0 || !string.IsNullOrEmpty(text))
-                Zeige(einzug + (v.Id != 0 ? Name("Id", v.Id) : "-") + " " + v.GetType().Name + (text != null ? " \"" + text + "\"" : ""));
+                Zeige(einzug + (v.Id != 0 ? Name("Id", v.Id) : "-") + " " + v.GetType().Name + (text != null ? " \"" + text.Replace("\n", "\\n") + "\"" : ""));
             if (v is IListe liste)
                 for (int n = 0; n < liste.Zeilen.Count; n++) { Zeige(einzug + "  #" + n); Zeichne(liste.Zeilen[n], einzug + "    "); }
             else foreach (var k in v.Kinder) Zeichne(k, einzug + "  ");

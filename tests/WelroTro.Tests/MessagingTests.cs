@@ -31,8 +31,8 @@ namespace WelroTro.Tests
             OpenPartners();
             string screen = Run("click layoutMessageUserRow 0");
             Assert.StartsWith("MessagingListActivity", screen);
-            Assert.Contains("layoutMessagingReceive LinearLayout\n          BubbleTextView BubbleTextView \"2026-12-14T08:30:00\n\nRampe 3 ist frei.\"", screen);
-            Assert.Contains("layoutMessagingSend LinearLayout\n          BubbleTextView BubbleTextView \"2026-12-14T07:12:00\n\nMache ich.\"", screen);
+            Assert.Contains("layoutMessagingReceive LinearLayout\n          BubbleTextView BubbleTextView \"2026-12-14T08:30:00\\n\\nRampe 3 ist frei.\"", screen);
+            Assert.Contains("layoutMessagingSend LinearLayout\n          BubbleTextView BubbleTextView \"2026-12-14T07:12:00\\n\\nMache ich.\"", screen);
             Assert.Contains("imageViewDokumentIn", screen);
 
             Assert.DoesNotContain("buttonMessagingUserCounter", Run("back"));
@@ -44,7 +44,7 @@ namespace WelroTro.Tests
         {
             OpenPartners();
             string screen = Run("click layoutMessageUserRow 1", "type editTextMessage Bin unterwegs", "click buttonSendMessage");
-            Assert.Matches("layoutMessagingSend LinearLayout\n          BubbleTextView BubbleTextView \"[0-9T:-]+\n\nBin unterwegs\"", screen);
+            Assert.Matches("layoutMessagingSend LinearLayout\n          BubbleTextView BubbleTextView \"[0-9T:-]+\\\\n\\\\nBin unterwegs\"", screen);
             Assert.Contains("editTextMessage EditText \"\"", screen);
             var m = LastMessage();
             Assert.Equal(("Bin unterwegs", "3", "4", "0"), ((string)m.Attribute("Body"), (string)m.Attribute("VonDriver_ID"), (string)m.Attribute("AnDriver_ID"), (string)m.Attribute("AnUser_ID")));
@@ -72,7 +72,7 @@ namespace WelroTro.Tests
             Server.Daten.Root.Element("Firma").Element("DriverFunktionen").Add(new XElement("Recht", "D_MS_TR"));
             OpenPartners();
             string screen = Run("click layoutMessageUserRow 0", "type editTextMessage Hallo", "click buttonSendMessage");
-            Assert.Contains("\n\nWill do.\"", screen);
+            Assert.Contains("\\n\\nWill do.\"", screen);
             Assert.Contains("SendMessageTranslated", Server.Aufrufe);
             Assert.DoesNotContain("GetMessages", Server.Aufrufe);
         }

@@ -41,19 +41,31 @@ namespace WelroTro.Tests
         }
 
         [Fact]
-        public void MenuEntriesOpenTheVehiclesTasksDocumentsAndLinks()
+        public void VehicleMenuShowsTheVehiclesTasks()
         {
             OpenTruck(0);
-            Run("click AufgabenLayout");
-            var intent = Device.Stapel.Last().Intent;
-            Assert.Equal(10, intent.GetIntExtra("VehicleId", 0));
-            Assert.Equal("0", intent.GetStringExtra("DriverId"));
-            Run("back", "click DokumentationLayout");
-            intent = Device.Stapel.Last().Intent;
-            Assert.Equal(("Vehicle", "10"), (intent.GetStringExtra("Modul"), intent.GetStringExtra("VehicleId")));
-            Assert.StartsWith("LinksActivity", Run("back", "click LinksLayout"));
-            Assert.Equal("0", Device.Stapel.Last().Intent.GetStringExtra("isDriver"));
-            Assert.Equal(10, clsVariableNamen.VehicleId);
+            string screen = Run("click AufgabenLayout");
+            Assert.StartsWith("TasksListActivity", screen);
+            Assert.Contains("Reifendruck prüfen", screen);
+            Assert.DoesNotContain("Tour 4711", screen);
+        }
+
+        [Fact]
+        public void VehicleMenuShowsTheVehiclesDocuments()
+        {
+            OpenTruck(0);
+            string screen = Run("click DokumentationLayout");
+            Assert.StartsWith("DocumantationListActivity", screen);
+            Assert.Contains("Zulassung LKW 100", screen);
+        }
+
+        [Fact]
+        public void VehicleMenuShowsTheVehiclesLinks()
+        {
+            OpenTruck(0);
+            string screen = Run("click LinksLayout");
+            Assert.StartsWith("LinksActivity", screen);
+            Assert.Contains("Wartungsplan LKW 100", screen);
         }
 
         [Fact]
