@@ -167,14 +167,13 @@ namespace WelroTro.Activities
             XmlElement Ausgabe = await api.GetDokument(strCompany, objDokument.DokumentId);
             CloseProgressDialogue();
 
-            if (Ausgabe == null || Ausgabe.Name != "Dokument")
+            if (!clsFunktionen.DokumentAnzeigen(this, Ausgabe))
             {
                 ShowNegativeAction(this.Resources.GetString(Resource.String.fehler));
                 return;
             }
 
             await api.SetTaskDokumentStatusGeoefnet(strCompany, objDokument.DokumentId);
-            DokumentAnzeigen(Ausgabe);
             await api.SetTaskDokumentStatusGelesen(strCompany, objDokument.DokumentId);
         }
 
@@ -208,39 +207,6 @@ namespace WelroTro.Activities
             {
                 ShowNegativeAction(this.Resources.GetString(Resource.String.fehler));
             }
-        }
-
-        /// <summary>
-        /// Schreibt das Dokument (Dateiname, Dateityp, Daten) in den Ordner der App und übergibt es einem Betrachter.
-        /// </summary>
-        private void DokumentAnzeigen(XmlElement Ausgabe)
-        {
-            string strDateiname = "";
-            string strDateityp = "";
-            byte[] bDaten = new byte[0];
-            foreach (XmlNode xmlNode in Ausgabe.ChildNodes)
-            {
-                switch (xmlNode.Name)
-                {
-                    case "Dateiname":
-                        strDateiname = xmlNode.InnerText;
-                        break;
-                    case "Dateityp":
-                        strDateityp = xmlNode.InnerText;
-                        break;
-                    case "Daten":
-                        bDaten = Convert.FromBase64String(xmlNode.InnerText);
-                        break;
-                }
-            }
-
-            string strPfad = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), strDateiname);
-            File.WriteAllBytes(strPfad, bDaten);
-
-            Intent intent = new Intent(Intent.ActionView);
-            intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(strPfad)), strDateityp == "pdf" ? "application/pdf" : "image/jpeg");
-            intent.AddFlags(ActivityFlags.GrantReadUriPermission);
-            StartActivity(intent);
         }
 
         private void TaskSchliessen()

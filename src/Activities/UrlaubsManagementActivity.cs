@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Xml;
 using Android.App;
 using Android.Content;
@@ -136,40 +135,10 @@ namespace WelroTro.Activities
             int iAbwesenheitId = clsFunktionen.GetIntValue(UrlaubList[e.Position].Id);
 
             XmlElement Ausgabe = await api.GetUrlaubDokument(strCompany, iAbwesenheitId);
-            string strDateiname = "";
-            string strDateityp = "";
-            byte[] bDaten = null;
-            if (Ausgabe != null && Ausgabe.Name == "Dokument")
-            {
-                foreach (XmlNode xmlNode in Ausgabe.ChildNodes)
-                {
-                    switch (xmlNode.Name)
-                    {
-                        case "Dateiname":
-                            strDateiname = xmlNode.InnerText;
-                            break;
-                        case "Dateityp":
-                            strDateityp = xmlNode.InnerText;
-                            break;
-                        case "Daten":
-                            bDaten = Convert.FromBase64String(xmlNode.InnerText);
-                            break;
-                    }
-                }
-            }
-
-            if (bDaten == null || bDaten.Length == 0)
+            if (!clsFunktionen.DokumentAnzeigen(this, Ausgabe))
             {
                 ShowNegativeAction(this.Resources.GetString(Resource.String.urlaub_dokument_fehlt));
-                return;
             }
-
-            string strPath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), strDateiname);
-            File.WriteAllBytes(strPath, bDaten);
-
-            Intent intent = new Intent(Intent.ActionView);
-            intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(strPath)), strDateityp == "pdf" ? "application/pdf" : "image/" + strDateityp);
-            StartActivity(intent);
         }
 
         private void ShowProgressDialogue(string status)

@@ -57,6 +57,27 @@ namespace WelroTro.Classes
             return liste;
         }
 
+        /// <summary>
+        /// Schreibt ein Dokument des Webservice (Dateiname, Dateityp, Daten) in den Ordner der App und übergibt es einem Betrachter
+        /// </summary>
+        /// <returns>False, wenn die Antwort kein Dokument mit Daten ist</returns>
+        internal static bool DokumentAnzeigen(Android.Content.Context context, XmlElement xmlElement)
+        {
+            if (xmlElement == null || xmlElement.Name != "Dokument" || xmlElement["Daten"] == null || xmlElement["Daten"].InnerText == "")
+            {
+                return false;
+            }
+
+            string strPfad = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal), xmlElement["Dateiname"].InnerText);
+            System.IO.File.WriteAllBytes(strPfad, Convert.FromBase64String(xmlElement["Daten"].InnerText));
+
+            Android.Content.Intent intent = new Android.Content.Intent(Android.Content.Intent.ActionView);
+            intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(strPfad)), xmlElement["Dateityp"].InnerText == "pdf" ? "application/pdf" : "image/jpeg");
+            intent.AddFlags(Android.Content.ActivityFlags.GrantReadUriPermission);
+            context.StartActivity(intent);
+            return true;
+        }
+
         internal static int GetIntValue(string s)
         {
             int iRet = 0;
