@@ -71,6 +71,14 @@ namespace WelroTro.Activities
                 return;
             }
 
+            bool bDriverToken = api.RegisterDeviceToken(clsVariableNamen.Company, objUserSettings.DriverId, 0);
+
+            if (api.CheckAppBerechtigung(clsVariableNamen.Company, objUserSettings.DriverId, 0))
+            {
+                SetAllertSimple("WelroTro Mobile Info!", this.Resources.GetString(Resource.String.isloggedin));
+                return;
+            }
+
             objUserSettings.Company = clsVariableNamen.Company;
             objUserSettings.LoginName = "";
             objUserSettings.LoginPassword = "";
@@ -91,6 +99,20 @@ namespace WelroTro.Activities
             intent.PutExtra("Login", true);
             this.StartActivity(intent);
             Finish();
+        }
+
+        private void SetAllertSimple(string strTitle, string strMessage)
+        {
+            AndroidX.AppCompat.App.AlertDialog.Builder alertDialog = new AndroidX.AppCompat.App.AlertDialog.Builder(this);
+            alertDialog.SetTitle(strTitle);
+            alertDialog.SetMessage(strMessage);
+
+            alertDialog.SetPositiveButton("Ok", delegate
+            {
+                alertDialog.Dispose();
+            });
+
+            alertDialog.Show();
         }
 
         private void ShowProgressDialogue(string status)

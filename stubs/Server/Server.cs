@@ -217,7 +217,7 @@ namespace WelroTro.Server
             if (p == null) return Obj("User", ("LogInStatus", "FALSCH"));
             bool drv = p.Name == "Fahrer";
             p.SetAttributeValue("LetzterLogin", Now());
-            return Obj("User", (drv ? "DriverId" : "SystemBenutzerId", A(p, "Id")), ("Nachname", A(p, "Nachname")), ("Vorname", A(p, "Vorname")), ("LogInStatus", "OK"), (drv ? null : "SystemBenutzerRolle", A(p, "Rolle")),
+            return Obj("User", ("DriverId", drv ? A(p, "Id") : "0"), ("SystemBenutzerId", drv ? "0" : A(p, "Id")), ("Nachname", A(p, "Nachname")), ("Vorname", A(p, "Vorname")), ("LogInStatus", "OK"), (drv ? null : "SystemBenutzerRolle", A(p, "Rolle")),
                 ("KommunikationDisp", A(p, "KommunikationDisp")), ("KommunikationDriver", A(p, "KommunikationDriver")), ("UnternehmenId", A(F, "UnternehmenId")), ("GruppenId", A(F, "GruppenId")));
         }
 

@@ -45,6 +45,19 @@ namespace WelroTro.Tests
         }
 
         [Fact]
+        public void SecondUserInOneRunGetsItsOwnIds()
+        {
+            Device.Start();
+            Login();
+            Run("back");
+            string screen = Login("dispo");
+            Assert.Contains("buttonNewMessagesCounter Button \"1\"", screen);
+            screen = Run("click MessagingLayout");
+            Assert.Contains("MUSTER Max", screen);
+            Assert.DoesNotContain("DISPOSITION", screen);
+        }
+
+        [Fact]
         public void EmptyUserShowsWrongDataDialogWithoutServerCall()
         {
             Device.Start();

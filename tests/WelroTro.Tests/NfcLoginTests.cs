@@ -80,12 +80,12 @@ namespace WelroTro.Tests
             Assert.Contains("CheckFahrerSystenbenuterAbgemeldet2", Server.Aufrufe);
         }
 
-        void Astrata(string karte)
+        void Astrata(string karte, string fahrer = "1003")
         {
             const string uri = "content://eu.astrata.add.providers.DriverLincProvider/";
             Device.ContentProvider[uri + "msisdn"] = new List<Dictionary<string, string>> { new Dictionary<string, string> { ["value"] = "491701234567", ["live"] = "1" } };
             Device.ContentProvider[uri + "driverlogevents"] = new List<Dictionary<string, string>> { new Dictionary<string, string>
-                { ["DriverId"] = "1003", ["Event"] = "LOGGED_IN", ["CompanyId"] = "77", ["DriverCardId"] = karte, ["DriverName"] = "Max Muster", ["Timestamp"] = "1700000000000" } };
+                { ["DriverId"] = fahrer, ["Event"] = "LOGGED_IN", ["CompanyId"] = "77", ["DriverCardId"] = karte, ["DriverName"] = "Max Muster", ["Timestamp"] = "1700000000000" } };
         }
 
         [Fact]
@@ -97,6 +97,17 @@ namespace WelroTro.Tests
             Assert.StartsWith("DriverActionsActivity", screen);
             Assert.Contains("headerTextView TextView \"MUSTER Max\"", screen);
             Assert.Contains("UrlaubLayout", screen);
+        }
+
+        [Fact]
+        public void AstrataOfALoggedOffDriverShowsTheAlertAndNoMenu()
+        {
+            Astrata("DF0000000005", "1005");
+            Device.Start();
+            string screen = Run("click btnAnmeldenAstrata");
+            Assert.StartsWith("AstrataLogInActivity", screen);
+            Assert.Contains("alert \"WelroTro Mobile Info!\" \"Der Benutzer ist bereits auf einem anderen Gerät angemeldet.\"", screen);
+            Assert.Equal(new[] { "RegisterDeviceToken", "CheckFahrerSystenbenuterAbgemeldet2" }, Server.Aufrufe.Skip(Server.Aufrufe.IndexOf("CheckDriverForAstrataLogIn") + 1));
         }
 
         [Fact]
