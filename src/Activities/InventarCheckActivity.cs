@@ -64,16 +64,18 @@ namespace WelroTro.Activities
         {
             clsInventar objInventar = lstInventar[e.Position];
 
+            // A status other than "3" has nothing missing; "3" with its count is taken only from the picker's OK.
             switch (e.RadioButon.Id)
             {
                 case Resource.Id.rButtonOK:
                     objInventar.Status = "1";
+                    objInventar.AnzahlFehlt = "0";
                     break;
                 case Resource.Id.rButtonDefekt:
                     objInventar.Status = "2";
+                    objInventar.AnzahlFehlt = "0";
                     break;
                 case Resource.Id.rButtonFehlt:
-                    objInventar.Status = "3";
                     NumberPickerDialog_Fragment dialog = new NumberPickerDialog_Fragment(clsFunktionen.GetIntValue(objInventar.Anzahl), e.Position);
                     dialog.OnButtonCliced += AnzahlFehlt_OnButtonCliced;
                     AndroidX.Fragment.App.FragmentTransaction fragTransaction = SupportFragmentManager.BeginTransaction();
@@ -82,6 +84,7 @@ namespace WelroTro.Activities
                     break;
                 case Resource.Id.rButtonNOK:
                     objInventar.Status = "4";
+                    objInventar.AnzahlFehlt = "0";
                     break;
             }
 
@@ -91,6 +94,7 @@ namespace WelroTro.Activities
         private void AnzahlFehlt_OnButtonCliced(object sender, EventArgs e)
         {
             NumberPickerDialogClickEventArgs args = (NumberPickerDialogClickEventArgs)e;
+            lstInventar[args.Position].Status = "3";
             lstInventar[args.Position].AnzahlFehlt = args.PickerValue.ToString();
             adapter.NotifyItemChanged(args.Position);
         }

@@ -41,6 +41,12 @@ namespace WelroTro.Activities
         private string strDriverId;
         private string strVehicleName;
         private int iVehicleId;
+        private bool bLogin;
+
+        // The vehicle as the server knows it (GetIdsVehicle); the driver's own tag values in clsVariableNamen stay as they are.
+        private int iVehicleIdApi;
+        private int iNFC_Tag_Seq_Nr;
+        private bool bNFC_Tag_Gesperrt;
 
         private clsWelroTroApi api = new clsWelroTroApi();
 
@@ -89,11 +95,23 @@ namespace WelroTro.Activities
             strDriverId = Intent.GetStringExtra("DriverId") ?? string.Empty;
             strVehicleName = Intent.GetStringExtra("VehicleName") ?? string.Empty;
             iVehicleId = clsFunktionen.GetIntValue(Intent.GetStringExtra("VehicleId") ?? string.Empty);
+            // Login defaults to false (a vehicle tag), which disables the back button in OnBackPressed.
+            bLogin = Intent.GetBooleanExtra("Login", false);
 
             txtTitle.Text = strVehicleName;
 
-            SetFunktionen();
+            OptionenAusblenden();
             await GetData();
+            await GetVehicleIds();
+
+            // As DriverActionsActivity.SetFunktionen for a driver: a login, or the tag read (none: -999) matching
+            // the vehicle's and the vehicle's tag not locked. A vehicle the server does not know gets no cards.
+            if (iVehicleIdApi <= 0 || !((clsVariableNamen.NFC_Tag_Seq_Nr_nfcTAG == iNFC_Tag_Seq_Nr || clsVariableNamen.NFC_Tag_Seq_Nr_nfcTAG == -999) && !bNFC_Tag_Gesperrt || bLogin))
+            {
+                ShowNegativeAction(this.Resources.GetString(Resource.String.text_no_nfc_matching_vehicle));
+                return;
+            }
+
             SetFunktionen();
 
             if (await api.IsPaletten(strCompany, iVehicleId))
@@ -155,6 +173,39 @@ namespace WelroTro.Activities
                 }
             }
             return true;
+        }
+
+        private async Task GetVehicleIds()
+        {
+            XmlElement Ausgabe = await api.GetIdsVehicle(strCompany, iVehicleId);
+            if (Ausgabe != null && Ausgabe.Name == "Vehicle")
+            {
+                foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                {
+                    switch (xmlFahrzeugNode.Name)
+                    {
+                        case "VehicleId":
+                            iVehicleIdApi = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                            break;
+                        case "NFC_Tag_Seq_Nr":
+                            iNFC_Tag_Seq_Nr = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                            break;
+                        case "NFC_Tag_Gesperrt":
+                            bNFC_Tag_Gesperrt = clsFunktionen.GetBoolValue(xmlFahrzeugNode.InnerText);
+                            break;
+                    }
+                }
+            }
+        }
+
+        private void OptionenAusblenden()
+        {
+            CardViewInventarCheck.Visibility = ViewStates.Gone;
+            CardViewSchaedenListe.Visibility = ViewStates.Gone;
+            CardViewSchadenMelden.Visibility = ViewStates.Gone;
+            CardViewAufgaben.Visibility = ViewStates.Gone;
+            CardViewDokumentation.Visibility = ViewStates.Gone;
+            CardViewLinks.Visibility = ViewStates.Gone;
         }
 
         private void SetFunktionen()
@@ -265,6 +316,15 @@ namespace WelroTro.Activities
             {
                 ShowNegativeAction(this.Resources.GetString(Resource.String.paletten_nicht_gesendet));
             }
+        }
+
+        public override void OnBackPressed()
+        {
+            if (!bLogin)
+            {
+                return;
+            }
+            base.OnBackPressed();
         }
 
         private void ShowPositiveAction(string strMessage)

@@ -95,7 +95,8 @@ namespace WelroTro.Server
                         ("UnternehmenId", A(F, "UnternehmenId")), ("GruppenId", A(F, "GruppenId")), ("NFC_Tag_Seq_Nr", A(u, "NfcSeqNr")), ("NFC_Tag_Gesperrt", A(u, "NfcGesperrt")));
                 case "GetIdsVehicle":
                     var v = ById("Fahrzeug", I("iVehicleId"));
-                    return v == null ? new XElement("Vehicle") : Obj("Vehicle", ("VehicleId", A(v, "Id")), ("VehicleBezeichnung", A(v, "Name")), ("VehicleKurzform", A(v, "Alias")), ("Art", A(v, "Art")), ("UnternehmenId", A(F, "UnternehmenId")), ("GruppenId", A(F, "GruppenId")));
+                    return v == null ? new XElement("Vehicle") : Obj("Vehicle", ("VehicleId", A(v, "Id")), ("VehicleBezeichnung", A(v, "Name")), ("VehicleKurzform", A(v, "Alias")), ("Art", A(v, "Art")), ("UnternehmenId", A(F, "UnternehmenId")), ("GruppenId", A(F, "GruppenId")),
+                        ("NFC_Tag_Seq_Nr", N(v, "NfcSeqNr")), ("NFC_Tag_Gesperrt", A(v, "NfcGesperrt") == "true"));
                 case "GetMessagingBerechtigungen":
                     var pm = Person(I("iDriverId"), I("iSystembenutzerId"));
                     return pm == null ? new XElement("User") : Obj("User", ("KommunikationDriver", A(pm, "KommunikationDriver")), ("KommunikationDisp", A(pm, "KommunikationDisp")));

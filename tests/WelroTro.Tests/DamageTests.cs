@@ -51,7 +51,8 @@ namespace WelroTro.Tests
         {
             Device.Start();
             Login();
-            Run("nfc INV-VEH;WelroTro;LKW alt;99", "click SchadenMeldenLayout", "type editTextSchadenBeschreibung Delle");
+            Run("nfc INV-VEH;WelroTro;LKW MU-WT 101;11", "click SchadenMeldenLayout", "type editTextSchadenBeschreibung Delle");
+            lock (Server.Daten) Server.Daten.Descendants("Fahrzeug").Single(f => (string)f.Attribute("Id") == "11").Remove();
             Assert.Contains("dialog SchadenMeldungNOK_Fragment", Run("click btnSchadenSenden"));
         }
     }

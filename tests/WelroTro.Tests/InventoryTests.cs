@@ -25,6 +25,19 @@ namespace WelroTro.Tests
         }
 
         [Fact]
+        public void OtherStatusAfterMissingClearsTheCountAndCancelKeepsTheItem()
+        {
+            Device.Start();
+            Login();
+            Run("click MyVehicleLayout", "click InventarCheckLayout", "click rButtonFehlt 0", "type numberPicker1 2", "click ImageBtnOKNumberPickerDialog", "click rButtonDefekt 0");
+            Run("click rButtonFehlt 1", "click ImageBtnCancelNumberPickerDialog", "click btnInventarSenden");
+
+            var items = Server.Daten.Root.Element("Firma").Elements("Inventar").ToList();
+            Assert.Equal(("2", "0"), ((string)items[0].Attribute("Status"), (string)items[0].Attribute("AnzahlFehlt")));
+            Assert.Equal(("1", "0"), ((string)items[1].Attribute("Status"), (string)items[1].Attribute("AnzahlFehlt")));
+        }
+
+        [Fact]
         public void RefusedSendShowsTheNegativeDialog()
         {
             Device.Start();

@@ -87,13 +87,33 @@ namespace WelroTro.Tests
         }
 
         [Fact]
-        public void VehicleTagAfterALoginOpensThatVehicle()
+        public void VehicleTagAfterALoginOpensThatVehicleAndBackStays()
         {
             Device.Start();
             Login();
             string screen = Run("nfc INV-VEH;WelroTro;LKW MU-WT 101;11");
             Assert.StartsWith("TruckActionsActivity", screen);
             Assert.Contains("headerTextView TextView \"LKW MU-WT 101\"", screen);
+            Assert.Contains("InventarCheckLayout", screen);
+            Assert.StartsWith("TruckActionsActivity", Run("back"));
+        }
+
+        [Fact]
+        public void VehicleTagIsCheckedAgainstTheServersVehicle()
+        {
+            const string KeinTag = "Kein gültiger NFC-Tag für dieses Fahrzeug.";
+            Device.Start();
+            Login();
+            string screen = Run("nfc INV-VEH;WelroTro;LKW MU-WT 100;10;1");
+            Assert.Contains("InventarCheckLayout", screen);
+            Assert.DoesNotContain(KeinTag, screen);
+            foreach (var tag in new[] { "LKW MU-WT 100;10;5", "Auflieger MU-WT 200;20;2", "Phantom 999;999" })
+            {
+                screen = Run("nfc INV-VEH;WelroTro;" + tag);
+                Assert.StartsWith("TruckActionsActivity", screen);
+                Assert.Contains(KeinTag, screen);
+                Assert.DoesNotContain("Layout", screen);
+            }
         }
 
         [Fact]
