@@ -67,7 +67,7 @@ namespace WelroTro.Activities
             else
             {
                 // Mit bekanntem Standort kommen auch die Dokumente der Orte in der Nähe.
-                Location location = ((LocationManager)GetSystemService(LocationService)).GetLastKnownLocation(LocationManager.GpsProvider);
+                Location location = clsFunktionen.GetStandort(this);
                 if (location != null)
                 {
                     Ausgabe = await api.GetDokumentenListDriverMitStandort(strCompany, iDriverId, strSprache, location.Latitude, location.Longitude);

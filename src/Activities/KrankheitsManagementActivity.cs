@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Xml;
 using Android.App;
 using Android.Content;
@@ -114,17 +113,10 @@ namespace WelroTro.Activities
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            if (resultCode != Result.Ok || data == null)
+            byte[] bImage = clsFunktionen.GetKameraFoto(data);
+            if (resultCode != Result.Ok || bImage == null)
             {
                 return;
-            }
-
-            byte[] bImage;
-            using (Stream stream = ContentResolver.OpenInputStream(data.Data))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                stream.CopyTo(ms);
-                bImage = ms.ToArray();
             }
 
             if (requestCode == iRequestFotoNeu)

@@ -52,7 +52,7 @@ namespace WelroTro.Activities
             lstLocations = clsFunktionen.GetListe<clsLocation>(Ausgabe);
 
             // Without a known device location the distance stays 0 and the row shows none.
-            Location objStandort = ((LocationManager)GetSystemService(LocationService)).GetLastKnownLocation(LocationManager.GpsProvider);
+            Location objStandort = clsFunktionen.GetStandort(this);
             if (objStandort != null)
             {
                 foreach (clsLocation objLocation in lstLocations)

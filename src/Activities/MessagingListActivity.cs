@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Threading.Tasks;
 using System.Xml;
 using Android.App;
@@ -96,11 +95,10 @@ namespace WelroTro.Activities
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            if (requestCode == iFotoRequest && resultCode == Result.Ok)
+            byte[] bFoto = clsFunktionen.GetKameraFoto(data);
+            if (requestCode == iFotoRequest && resultCode == Result.Ok && bFoto != null)
             {
-                MemoryStream msBild = new MemoryStream();
-                ContentResolver.OpenInputStream(data.Data).CopyTo(msBild);
-                await Senden("", "jpg", msBild.ToArray());
+                await Senden("", "jpg", bFoto);
             }
         }
 
@@ -132,6 +130,17 @@ namespace WelroTro.Activities
             byte[] bBild = null;
 
             XmlElement Ausgabe = await api.GetMessageImage(clsVariableNamen.Company, lstMessages[e.Position].Messages_Id);
+
+            // Ein pdf geht an einen Betrachter, ein Foto (jpg) in die Bildanzeige.
+            if (lstMessages[e.Position].Type == "pdf")
+            {
+                if (!clsFunktionen.DokumentAnzeigen(this, Ausgabe))
+                {
+                    ShowNegativeAction(this.Resources.GetString(Resource.String.fehler));
+                }
+                return;
+            }
+
             if (Ausgabe != null && Ausgabe.Name == "Dokument")
             {
                 foreach (XmlNode xmlNode in Ausgabe.ChildNodes)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -77,14 +76,10 @@ namespace WelroTro.Activities
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            if (requestCode == 1 && resultCode == Result.Ok && data != null)
+            byte[] bFoto = clsFunktionen.GetKameraFoto(data);
+            if (requestCode == 1 && resultCode == Result.Ok && bFoto != null)
             {
-                using (Stream stream = ContentResolver.OpenInputStream(data.Data))
-                using (MemoryStream ms = new MemoryStream())
-                {
-                    stream.CopyTo(ms);
-                    lstBilder.Add(new clsBitmap { Bild = ms.ToArray() });
-                }
+                lstBilder.Add(new clsBitmap { Bild = bFoto });
                 ZeigeBilder();
             }
         }

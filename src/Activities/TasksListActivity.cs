@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 using Android.App;
 using Android.Content;
@@ -187,18 +186,13 @@ namespace WelroTro.Activities
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            if (requestCode != iRequestUnterschrift || resultCode != Result.Ok)
+            byte[] bUnterschrift = clsFunktionen.GetKameraFoto(data);
+            if (requestCode != iRequestUnterschrift || resultCode != Result.Ok || bUnterschrift == null)
             {
                 return;
             }
 
-            MemoryStream ms = new MemoryStream();
-            using (Stream stream = ContentResolver.OpenInputStream(data.Data))
-            {
-                stream.CopyTo(ms);
-            }
-
-            if (await api.SendUnterschriftImage(strCompany, "Task", objDokumentUnterschrift.DokumentId, objTask.Id, ms.ToArray()))
+            if (await api.SendUnterschriftImage(strCompany, "Task", objDokumentUnterschrift.DokumentId, objTask.Id, bUnterschrift))
             {
                 objDokumentUnterschrift.IsUnterschrieben = 1;
                 dokumenteAdapter.NotifyDataSetChanged();

@@ -109,7 +109,7 @@ namespace WelroTro.Activities
         {
             string strLongitude = "";
             string strLatitude = "";
-            Location location = ((LocationManager)GetSystemService(LocationService)).GetLastKnownLocation(LocationManager.GpsProvider);
+            Location location = clsFunktionen.GetStandort(this);
             if (location != null)
             {
                 strLongitude = location.Longitude.ToString(CultureInfo.InvariantCulture);

@@ -78,6 +78,40 @@ namespace WelroTro.Classes
             return true;
         }
 
+        /// <summary>
+        /// Das Foto einer Aufnahme mit MediaStore.ActionImageCapture (ohne EXTRA_OUTPUT): Android gibt es als Bitmap im Extra "data"
+        /// </summary>
+        /// <returns>Das Foto als JPEG, null ohne Foto</returns>
+        internal static byte[] GetKameraFoto(Android.Content.Intent data)
+        {
+            Android.Graphics.Bitmap bitmap = data?.GetParcelableExtra("data") as Android.Graphics.Bitmap;
+            if (bitmap == null)
+            {
+                return null;
+            }
+
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 100, ms);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// Der letzte bekannte Standort des Geräts. Ab Android 6 nur mit der Berechtigung ACCESS_FINE_LOCATION: fehlt sie, wird danach gefragt
+        /// </summary>
+        /// <returns>Null ohne bekannten Standort oder ohne Berechtigung</returns>
+        internal static Android.Locations.Location GetStandort(Android.App.Activity activity)
+        {
+            if ((int)Android.OS.Build.VERSION.SdkInt >= 23 && activity.CheckSelfPermission(Android.Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted)
+            {
+                activity.RequestPermissions(new[] { Android.Manifest.Permission.AccessFineLocation }, 0);
+                return null;
+            }
+
+            return ((Android.Locations.LocationManager)activity.GetSystemService(Android.Content.Context.LocationService)).GetLastKnownLocation(Android.Locations.LocationManager.GpsProvider);
+        }
+
         internal static int GetIntValue(string s)
         {
             int iRet = 0;

@@ -85,6 +85,7 @@ namespace Android.Content
         public bool GetBooleanExtra(string name, bool standard) => Get(name, standard);
         public int GetIntExtra(string name, int standard) => Get(name, standard);
         public Android.OS.IParcelable[] GetParcelableArrayExtra(string name) => Get<Android.OS.IParcelable[]>(name, null);
+        public Java.Lang.Object GetParcelableExtra(string name) => Get<Java.Lang.Object>(name, null);
         public override string ToString() => $"{Action} {Data} {Type} {Package}".Replace("  ", " ").Trim();
     }
 
@@ -107,7 +108,6 @@ namespace Android.Content
 
     public class ContentResolver
     {
-        public System.IO.Stream OpenInputStream(Android.Net.Uri uri) => System.IO.File.OpenRead(uri.Path);
         public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
             => Android.Device.Device.Current.ContentProvider.TryGetValue(uri.ToString(), out var zeilen) ? new Android.Database.Cursor(zeilen) : null;
     }
@@ -203,7 +203,13 @@ namespace Android.Graphics.Drawables { public class BitmapDrawable { public Bitm
 
 namespace Android.Graphics
 {
-    public class Bitmap : Java.Lang.Object { internal byte[] Bytes; public int Width => 1; public int Height => 1; }
+    public class Bitmap : Java.Lang.Object, Android.OS.IParcelable
+    {
+        internal byte[] Bytes; public int Width => 1; public int Height => 1;
+        public class CompressFormat { public static CompressFormat Jpeg { get; } = new CompressFormat(); }
+        // The stand-in keeps the picture as its file's bytes; compressing writes them as they are.
+        public bool Compress(CompressFormat format, int quality, System.IO.Stream stream) { stream.Write(Bytes, 0, Bytes.Length); return true; }
+    }
     public static class BitmapFactory
     {
         public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => length == 0 ? null : new Bitmap { Bytes = data.Skip(offset).Take(length).ToArray() };

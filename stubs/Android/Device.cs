@@ -101,7 +101,9 @@ namespace Android.Device
                     case "photo":
                         var (von, code) = anfrage ?? throw new ArgumentException("the app has asked for no picture");
                         anfrage = null;
-                        var daten = new Intent(Intent.ActionView, Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(zeile.Trim().Substring(6).Trim()))));
+                        // As Android's camera for ActionImageCapture without EXTRA_OUTPUT: the picture as a Bitmap in the "data" extra, no Data.
+                        var bild = File.ReadAllBytes(zeile.Trim().Substring(6).Trim());
+                        var daten = new Intent("inline-data").PutExtra("data", Android.Graphics.BitmapFactory.DecodeByteArray(bild, 0, bild.Length));
                         von.Lebenszyklus("result", daten, code, Result.Ok);
                         break;
                     default: throw new ArgumentException("unknown command: " + teile[0]);

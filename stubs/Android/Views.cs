@@ -108,9 +108,10 @@ namespace Android.Widget
     public class NumberPicker : LinearLayout
     {
         public NumberPicker(Context context) : base(context) { }
+        private int wert;
         public int MinValue { get; set; }
         public int MaxValue { get; set; }
-        public int Value { get; set; }
+        public int Value { get => wert; set => wert = Math.Max(MinValue, Math.Min(MaxValue, value)); }
     }
 
     public abstract class BaseAdapter : Java.Lang.Object

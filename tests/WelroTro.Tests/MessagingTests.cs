@@ -58,12 +58,23 @@ namespace WelroTro.Tests
             OpenPartners();
             Run("click layoutMessageUserRow 0", "click buttonSendFoto");
             string screen = Run("photo " + file);
-            Assert.Contains("#4\n          imageViewDokumentOut ImageView", screen);
+            Assert.Contains("#5\n          imageViewDokumentOut ImageView", screen);
             Assert.Equal("jpg", (string)LastMessage().Attribute("Type"));
 
-            screen = Run("click imageViewDokumentOut 4");
+            screen = Run("click imageViewDokumentOut 5");
             Assert.Contains("dialog BildAnzeigenBekannteSchaeden_Fragment", screen);
             Assert.Contains("image_bekannteschaeden ImageView \"[picture 7 bytes]\"", screen);
+        }
+
+        [Fact]
+        public void PdfBubbleOpensThePdfInTheViewer()
+        {
+            OpenPartners();
+            string screen = Run("click layoutMessageUserRow 0", "click imageViewDokumentIn 4");
+            Assert.DoesNotContain("dialog BildAnzeigenBekannteSchaeden_Fragment", screen);
+            var viewer = Device.Fremde.Single();
+            Assert.Equal("application/pdf", viewer.Type);
+            Assert.StartsWith("%PDF", File.ReadAllText(viewer.Data.Path));
         }
 
         [Fact]
