@@ -100,7 +100,7 @@ namespace WelroTro.Activities
 
             txtTitle.Text = strVehicleName;
 
-            OptionenAusblenden();
+            SetFunktionen(false);
             await GetData();
             await GetVehicleIds();
 
@@ -112,7 +112,7 @@ namespace WelroTro.Activities
                 return;
             }
 
-            SetFunktionen();
+            SetFunktionen(true);
 
             if (await api.IsPaletten(strCompany, iVehicleId))
             {
@@ -198,24 +198,17 @@ namespace WelroTro.Activities
             }
         }
 
-        private void OptionenAusblenden()
+        /// <summary>
+        /// Shows the cards that the vehicle functions grant; with bFreigabe false (not loaded or not allowed yet) none.
+        /// </summary>
+        private void SetFunktionen(bool bFreigabe)
         {
-            CardViewInventarCheck.Visibility = ViewStates.Gone;
-            CardViewSchaedenListe.Visibility = ViewStates.Gone;
-            CardViewSchadenMelden.Visibility = ViewStates.Gone;
-            CardViewAufgaben.Visibility = ViewStates.Gone;
-            CardViewDokumentation.Visibility = ViewStates.Gone;
-            CardViewLinks.Visibility = ViewStates.Gone;
-        }
-
-        private void SetFunktionen()
-        {
-            CardViewInventarCheck.Visibility = clsVehicleFunktionen.InventarCheck ? ViewStates.Visible : ViewStates.Gone;
-            CardViewSchaedenListe.Visibility = clsVehicleFunktionen.SchaedenListe ? ViewStates.Visible : ViewStates.Gone;
-            CardViewSchadenMelden.Visibility = clsVehicleFunktionen.SchadenMelden ? ViewStates.Visible : ViewStates.Gone;
-            CardViewAufgaben.Visibility = clsVehicleFunktionen.Aufgaben ? ViewStates.Visible : ViewStates.Gone;
-            CardViewDokumentation.Visibility = clsVehicleFunktionen.Dokumentation ? ViewStates.Visible : ViewStates.Gone;
-            CardViewLinks.Visibility = clsVehicleFunktionen.Links ? ViewStates.Visible : ViewStates.Gone;
+            CardViewInventarCheck.Visibility = bFreigabe && clsVehicleFunktionen.InventarCheck ? ViewStates.Visible : ViewStates.Gone;
+            CardViewSchaedenListe.Visibility = bFreigabe && clsVehicleFunktionen.SchaedenListe ? ViewStates.Visible : ViewStates.Gone;
+            CardViewSchadenMelden.Visibility = bFreigabe && clsVehicleFunktionen.SchadenMelden ? ViewStates.Visible : ViewStates.Gone;
+            CardViewAufgaben.Visibility = bFreigabe && clsVehicleFunktionen.Aufgaben ? ViewStates.Visible : ViewStates.Gone;
+            CardViewDokumentation.Visibility = bFreigabe && clsVehicleFunktionen.Dokumentation ? ViewStates.Visible : ViewStates.Gone;
+            CardViewLinks.Visibility = bFreigabe && clsVehicleFunktionen.Links ? ViewStates.Visible : ViewStates.Gone;
         }
 
         private async void GetCounters()
