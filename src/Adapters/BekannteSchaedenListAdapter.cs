@@ -101,6 +101,7 @@ namespace WelroTro.Adapters
                 }
                 catch
                 {
+                    bitmapBild1 = null;
                 }
                 vh.Bild1ImageView.SetImageBitmap(bitmapBild1);
 
@@ -114,6 +115,7 @@ namespace WelroTro.Adapters
                 }
                 catch
                 {
+                    bitmapBild2 = null;
                 }
                 vh.Bild2ImageView.SetImageBitmap(bitmapBild2);
             }
@@ -126,6 +128,7 @@ namespace WelroTro.Adapters
                 }
                 catch
                 {
+                    bitmapBild3 = null;
                 }
                 vh.Bild3ImageView.SetImageBitmap(bitmapBild3);
             }
@@ -138,6 +141,7 @@ namespace WelroTro.Adapters
                 }
                 catch
                 {
+                    bitmapBild4 = null;
                 }
                 vh.Bild4ImageView.SetImageBitmap(bitmapBild4);
             }

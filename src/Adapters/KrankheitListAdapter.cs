@@ -65,11 +65,15 @@ namespace WelroTro.Adapters
             holder.textViewKrankheitDatumBis.Text = dateTo.ToString("dd.MM.yyyy");
             holder.textViewDatum.Text = context.GetString(Resource.String.beantragtam) + " " + dateAnlage.ToString("dd.MM.yyyy HH:mm");
 
-            // The button is hidden once a photo counts as sent, but never made visible again here,
-            // so a recycled holder keeps it hidden for later rows.
+            // The button is hidden once a photo counts as sent and shown again otherwise, so a
+            // recycled holder does not keep it hidden for later rows.
             if (clsFunktionen.GetIntValue(item.FotoGesendet) > 0)
             {
                 holder.buttonKrankheitBearbeiten.Visibility = ViewStates.Invisible;
+            }
+            else
+            {
+                holder.buttonKrankheitBearbeiten.Visibility = ViewStates.Visible;
             }
 
             // Status is matched as a string; anything outside "0" to "5", including null, falls

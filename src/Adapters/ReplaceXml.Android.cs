@@ -182,10 +182,14 @@ namespace WelroTro.Adapters
             holder.txtTitle.Text = item.Titel;
 
             // The location icon is set only when IsStandortDokument is 1. For other values the
-            // image is not set, so it keeps the layout default or what a recycled holder showed.
+            // image is cleared, as the layout has it, so a recycled holder shows no location icon.
             if (item.IsStandortDokument == 1)
             {
                 holder.imageView.SetImageResource(Resource.Drawable.iconview_standort);
+            }
+            else
+            {
+                holder.imageView.SetImageResource(0);
             }
 
         }
@@ -339,11 +343,15 @@ namespace WelroTro.Adapters
             {
                 holder.messagingImageView.SetImageResource(Resource.Drawable.outgoing_arrow_blue);
             }
-            // A positive Status switches the counter background. It is not switched back when
+            // A positive Status switches the counter background. It is switched back when
             // Status is 0 or less.
             if (item.Status > 0)
             {
                 holder.buttonCounter.SetBackgroundResource(Resource.Drawable.countercich);
+            }
+            else
+            {
+                holder.buttonCounter.SetBackgroundResource(0);
             }
 
 
@@ -903,10 +911,14 @@ namespace WelroTro.Adapters
             holder.textViewAnzahl.Text = context.GetString(Resource.String.tsk_inventar_Anzahl) + " #" + item.Anzahl;
 
             // The missing count is parsed with GetIntValue. Only a value above zero appends " #n"
-            // to the button's current text, so 2 missing adds " #2".
+            // to the button's label, so 2 missing shows " #2"; otherwise the label stands alone.
             if (clsFunktionen.GetIntValue(item.AnzahlFehlt) > 0)
             {
-                holder.rButtonFehlt.Text = holder.rButtonFehlt.Text + " #" + clsFunktionen.GetIntValue(item.AnzahlFehlt);
+                holder.rButtonFehlt.Text = context.GetString(Resource.String.tsk_inventar_Status_FEHLT) + " #" + clsFunktionen.GetIntValue(item.AnzahlFehlt);
+            }
+            else
+            {
+                holder.rButtonFehlt.Text = context.GetString(Resource.String.tsk_inventar_Status_FEHLT);
             }
 
             // Status "1" means OK, "2" defective, "3" missing and "4" not OK. Each status sets the

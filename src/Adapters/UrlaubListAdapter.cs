@@ -74,16 +74,22 @@ namespace WelroTro.Adapters
             // non-numeric status is passed to GetIntValue.
             if (clsFunktionen.GetIntValue(item.Status) > 0)
             {
-                // Visibility is only ever set to Invisible, so a reused holder keeps the button
-                // hidden even for a later status-0 row.
                 holder.buttonUrlaubBearbeiten.Visibility = ViewStates.Invisible;
+            }
+            else
+            {
+                holder.buttonUrlaubBearbeiten.Visibility = ViewStates.Visible;
             }
 
             // Null and empty approval data are treated alike; like the edit button, the image is
-            // never shown again on rebind.
+            // shown again on rebind when the entry has approval data.
             if (item.UrlaubApproval == null || item.UrlaubApproval.Length == 0)
             {
                 holder.imageViewUrlaubApproval.Visibility = ViewStates.Invisible;
+            }
+            else
+            {
+                holder.imageViewUrlaubApproval.Visibility = ViewStates.Visible;
             }
 
             // Status "5" shares green with "1", and "3" and "4" share red; only the text tells

@@ -87,7 +87,10 @@ namespace Android.Widget
     }
     public class EditText : TextView { public EditText(Context context) : base(context) { } }
     public class Button : TextView { public Button(Context context) : base(context) { } }
-    public class CompoundButton : Button { public CompoundButton(Context context) : base(context) { } public bool Checked { get; set; } public override bool PerformClick() { Checked = true; return base.PerformClick(); } }
+    public class CompoundButton : Button { public CompoundButton(Context context) : base(context) { } private bool gewaehlt;
+        // In a RadioGroup, checking one RadioButton unchecks the others
+        public bool Checked { get => gewaehlt; set { gewaehlt = value; if (value && this is RadioButton && Parent is RadioGroup g) foreach (var k in g.Kinder.OfType<CompoundButton>().Where(k => k != this)) k.gewaehlt = false; } }
+        public override bool PerformClick() { Checked = true; return base.PerformClick(); } }
     public class RadioButton : CompoundButton { public RadioButton(Context context) : base(context) { } }
     public class ImageView : View
     {
@@ -156,18 +159,22 @@ namespace AndroidX.RecyclerView.Widget
     {
         private Adapter adapter;
         private List<View> zeilen;
+        // As on Android, a change binds the rows' existing holders again (a holder keeps what the adapter set on it before)
+        private readonly List<ViewHolder> holder = new List<ViewHolder>();
         public RecyclerView(Context context) : base(context) { }
         public LayoutManager GetLayoutManager() => layoutManager;
         private LayoutManager layoutManager;
         public void SetLayoutManager(LayoutManager manager) => layoutManager = manager;
-        public void SetAdapter(Adapter adapter) { this.adapter = adapter; zeilen = null; if (adapter != null) adapter.Geaendert += () => zeilen = null; }
+        public void SetAdapter(Adapter adapter) { this.adapter = adapter; zeilen = null; holder.Clear(); if (adapter != null) adapter.Geaendert += () => zeilen = null; }
         public Adapter GetAdapter() => adapter;
         public IList<View> Zeilen => zeilen ?? (zeilen = adapter == null ? new List<View>() : Enumerable.Range(0, adapter.ItemCount).Select(i =>
         {
-            var holder = adapter.OnCreateViewHolder(this, adapter.GetItemViewType(i));
-            holder.Position = i;
-            adapter.OnBindViewHolder(holder, i);
-            return holder.ItemView;
+            int typ = adapter.GetItemViewType(i);
+            if (i == holder.Count) holder.Add(null);
+            if (holder[i]?.Typ != typ) { holder[i] = adapter.OnCreateViewHolder(this, typ); holder[i].Typ = typ; }
+            holder[i].Position = i;
+            adapter.OnBindViewHolder(holder[i], i);
+            return holder[i].ItemView;
         }).ToList());
 
         public abstract class Adapter : Java.Lang.Object
@@ -184,7 +191,7 @@ namespace AndroidX.RecyclerView.Widget
         {
             protected ViewHolder(View itemView) { ItemView = itemView; }
             public View ItemView { get; }
-            internal int Position;
+            internal int Position, Typ;
             public int AdapterPosition => Position;
             public int LayoutPosition => Position;
         }

@@ -44,6 +44,7 @@ namespace WelroTro.Tests
             string screen = Run("click buttonUrlaubBearbeiten 0");
             Assert.DoesNotContain("03.05.2027", screen);
             Assert.DoesNotContain("buttonUrlaubBearbeiten", screen);
+            Assert.Contains("imageViewUrlaubApproval", Zeile(screen, 2));
             Assert.Null(Abwesenheit("6"));
         }
 
@@ -74,9 +75,10 @@ namespace WelroTro.Tests
             File.WriteAllBytes(foto, new byte[] { 1, 2, 3 });
             Oeffne("KrankmeldungLayout");
             Assert.Contains("[picture 3 bytes]", Run("click buttonKrankheitFoto", "photo " + foto));
-            string row = Zeile(Run("type editTextKrankheitVon 01.02.2027", "type editTextKrankheitBis 03.02.2027", "click buttonKrankheitMelden"), 0);
+            string screen = Run("type editTextKrankheitVon 01.02.2027", "type editTextKrankheitBis 03.02.2027", "click buttonKrankheitMelden"), row = Zeile(screen, 0);
             Assert.Contains("textViewKrankheitDatumVon TextView \"01.02.2027\"", row);
             Assert.DoesNotContain("buttonKrankheitBearbeiten", row);
+            Assert.Contains("buttonKrankheitBearbeiten", Zeile(screen, 1));
             var a = Abwesenheit("6");
             Assert.Equal(("2", "1", "AQID"), ((string)a.Attribute("Art"), (string)a.Attribute("FotoGesendet"), (string)a.Element("Bild")));
         }

@@ -12,7 +12,7 @@ namespace WelroTro.Tests
             Login();
             Run("click MyVehicleLayout", "click InventarCheckLayout", "click rButtonOK 0", "click rButtonDefekt 1", "click rButtonFehlt 2");
             Assert.Contains("numberPicker1 NumberPicker \"1 (0..4)\"", Run("screen"));
-            Run("type numberPicker1 2", "click ImageBtnOKNumberPickerDialog");
+            Assert.Contains("rButtonFehlt RadioButton \"[x] Fehlt #2\"", Run("type numberPicker1 2", "click ImageBtnOKNumberPickerDialog"));
             Assert.Contains("dialog PositiveAction_Fragment", Run("click btnInventarSenden"));
 
             var gurt = Server.Daten.Root.Element("Firma").Elements("Inventar").Single(i => (string)i.Attribute("Id") == "3");
