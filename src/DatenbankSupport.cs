@@ -16,7 +16,7 @@ namespace WelroTro
 {
     /// <summary>
     /// Stores a single current user record and a single application settings record in one SQLite
-    /// file. Each call opens its own connection to that file.
+    /// file. Each call opens its own connection to that file and closes it when done.
     /// </summary>
     public static class DatenbankSupport
     {
@@ -31,7 +31,7 @@ namespace WelroTro
 
         internal static void UserSettingsInsert(clsUserSettings objUser)
         {
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
             // The table is cleared before the insert, so at most one user record remains. If the
             // insert throws, the table is left empty.
             UserSettingsDeleteAll();
@@ -47,7 +47,7 @@ namespace WelroTro
         {
             clsUserSettings objUser = new clsUserSettings();
             List<clsUserSettings> listObj = new List<clsUserSettings>();
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
 
             try
             {
@@ -72,7 +72,7 @@ namespace WelroTro
 
         internal static void UserSettingsDeleteAll()
         {
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
             objSQLCon.DeleteAll<clsUserSettings>();
         }
 
@@ -85,7 +85,7 @@ namespace WelroTro
         {
             try
             {
-                SQLiteConnection objSqlCon = new SQLiteConnection(db_path);
+                using SQLiteConnection objSqlCon = new SQLiteConnection(db_path);
                 objSqlCon.CreateTable<clsUserSettings>();
             }
             catch
@@ -101,7 +101,7 @@ namespace WelroTro
 
         internal static void AppSettingsInsert(clsApplicationSettings obj)
         {
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
             // This mirrors UserSettingsInsert: the table is cleared first, so only one settings
             // row remains.
             AppSettingsDeleteAll();
@@ -117,7 +117,7 @@ namespace WelroTro
         {
             clsApplicationSettings obj = new clsApplicationSettings();
             List<clsApplicationSettings> listObj = new List<clsApplicationSettings>();
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
 
             try
             {
@@ -141,7 +141,7 @@ namespace WelroTro
 
         internal static void AppSettingsDeleteAll()
         {
-            SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
+            using SQLiteConnection objSQLCon = new SQLiteConnection(db_path);
             objSQLCon.DeleteAll<clsApplicationSettings>();
         }
 
@@ -150,7 +150,7 @@ namespace WelroTro
         {
             try
             {
-                SQLiteConnection objSqlCon = new SQLiteConnection(db_path);
+                using SQLiteConnection objSqlCon = new SQLiteConnection(db_path);
                 objSqlCon.CreateTable<clsApplicationSettings>();
             }
             catch

@@ -32,6 +32,7 @@ namespace WelroTro.Classes
 
             channel.EnableLights(true);
             channel.LockscreenVisibility = NotificationVisibility.Public;
+            channel.SetSound(SoundUri, attributes);
             manager.CreateNotificationChannel(channel);
 
             var intent = new Intent(context, typeof(NFCLoginActivity));
@@ -67,6 +68,7 @@ namespace WelroTro.Classes
                 .SetTicker(context.Resources.GetString(Resource.String.notification_newtask))
                 .SetContentText(strMessage)
                 .SetAutoCancel(true)
+                .SetSound(SoundUri)
                 .SetContentIntent(intentOpen);
 
             manager.Notify(NOTIFY_ID_Tasks, notification.Build());
@@ -84,6 +86,7 @@ namespace WelroTro.Classes
 
             channel.EnableLights(true);
             channel.LockscreenVisibility = NotificationVisibility.Public;
+            channel.SetSound(SoundUri, attributes);
             manager.CreateNotificationChannel(channel);
 
             var intent = new Intent(context, typeof(NFCLoginActivity));
@@ -118,6 +121,7 @@ namespace WelroTro.Classes
                 .SetTicker(context.Resources.GetString(Resource.String.notification_newtask))
                 .SetContentText(message)
                 .SetAutoCancel(true)
+                .SetSound(SoundUri)
                 .SetContentIntent(intentOpen);
 
             manager.Notify(NOTIFY_ID_FS, notification.Build());

@@ -24,7 +24,7 @@ namespace WelroTro.Classes
 
 
             int iHour = Convert.ToInt32(strSplit[0]);
-            int iMin = Convert.ToInt32(strSplit[1]);
+            int iMin = strSplit[1] == "" ? 0 : Convert.ToInt32(strSplit[1]);
             tsRet = new TimeSpan(iHour, iMin, 0);
 
             return tsRet;

@@ -24,17 +24,17 @@ namespace WelroTro.DataModels
         {
             this.UserDeleteAll();
 
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.Insert(objUser);
         }
         internal void UserSettingsUpdate(clsUserSettings objUser)
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.Update(objUser);
         }
         internal int UserSettingsCount()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             List<clsUserSettings> list = new List<clsUserSettings>();
 
             list = db.Query<clsUserSettings>("SELECT * from clsUserSettings");
@@ -43,7 +43,7 @@ namespace WelroTro.DataModels
         }
         internal List<clsUserSettings> UserSettingsGetUser()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             List<clsUserSettings> objUser = new List<clsUserSettings>();
 
             objUser = db.Query<clsUserSettings>("SELECT * from clsUserSettings");
@@ -59,25 +59,25 @@ namespace WelroTro.DataModels
         }
         internal void UserDeleteAll()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.DeleteAll<clsUserSettings>();
         }
 
         internal void ApplicationSettingsInsert(clsApplicationSettings obj)
         {
-            this.UserDeleteAll();
+            this.ApplicationSettingsDeleteAll();
 
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.Insert(obj);
         }
         internal void ApplicationSettingsUpdate(clsApplicationSettings obj)
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.Update(obj);
         }
         internal int ApplicationSettingsCount()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             List<clsApplicationSettings> list = new List<clsApplicationSettings>();
 
             list = db.Query<clsApplicationSettings>("SELECT * from clsApplicationSettings");
@@ -86,7 +86,7 @@ namespace WelroTro.DataModels
         }
         internal List<clsApplicationSettings> ApplicationSettingsGetData()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             List<clsApplicationSettings> obj = new List<clsApplicationSettings>();
 
             obj = db.Query<clsApplicationSettings>("SELECT * from clsApplicationSettings");
@@ -103,7 +103,7 @@ namespace WelroTro.DataModels
 
         internal void ApplicationSettingsDeleteAll()
         {
-            SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+            using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
             db.DeleteAll<clsApplicationSettings>();
         }
 
@@ -117,7 +117,7 @@ namespace WelroTro.DataModels
         {
             try
             {
-                SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+                using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
                 db.CreateTable<clsUserSettings>();
             }
             catch { }
@@ -126,7 +126,7 @@ namespace WelroTro.DataModels
         {
             try
             {
-                SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
+                using SQLiteConnection db = new SQLiteConnection(this.DatabasePath, true);
                 db.CreateTable<clsApplicationSettings>();
             }
             catch { }

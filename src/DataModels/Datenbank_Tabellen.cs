@@ -4,6 +4,7 @@ namespace WelroTro.DataModels
 {
     public class clsUserSettings
     {
+        [PrimaryKey, AutoIncrement]
         public long Id { get; set; }
         public string Username { get; set; }
         public string Passwort { get; set; }
@@ -28,6 +29,7 @@ namespace WelroTro.DataModels
 
     public class clsApplicationSettings
     {
+        [PrimaryKey, AutoIncrement]
         public long Id { get; set; }
         public string IP { get; set; }
         public bool UseSSL { get; set; }
