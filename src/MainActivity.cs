@@ -367,7 +367,7 @@ namespace WelroTro
                                     clsDriverFunktionen.Locations = true;
                                     break;
 
-                                case "D_Abmelden_60":
+                                case string strAbmelden when strAbmelden.StartsWith("D_Abmelden"):
                                     string[] aStrAbmeldenNach = xmlNodeData.InnerText.Split('_');
 
                                     if (aStrAbmeldenNach.Length == 3)
@@ -388,7 +388,7 @@ namespace WelroTro
             bBerechtigungenHeruntergelden = true;
             CloseProgressDialogue();
 
-            if (clsDriverFunktionen.Urlaub == true || clsDriverFunktionen.Krankmeldung == true || clsDriverFunktionen.AssetAuswahl == true || clsDriverFunktionen.Aufgaben == true || clsDriverFunktionen.Dokumentation == true || clsDriverFunktionen.Messaging == true || clsDriverFunktionen.Links == true)
+            if (clsDriverFunktionen.Urlaub == true || clsDriverFunktionen.Krankmeldung == true || clsDriverFunktionen.AssetAuswahl == true || clsDriverFunktionen.Arbeitszeiterfassung == true || clsDriverFunktionen.Aufgaben == true || clsDriverFunktionen.Dokumentation == true || clsDriverFunktionen.Messaging == true || clsDriverFunktionen.Links == true || clsDriverFunktionen.Locations == true)
             {
                 LoadDriverOptions();
             }
@@ -415,6 +415,7 @@ namespace WelroTro
             clsDriverFunktionen.Messaging = false;
             clsDriverFunktionen.MessagingTranslation = false;
             clsDriverFunktionen.Links = false;
+            clsDriverFunktionen.Locations = false;
 
             if (xmlElement != null)
             {
@@ -485,6 +486,9 @@ namespace WelroTro
                                 case "U_LI":
                                     clsDriverFunktionen.Links = true;
                                     break;
+                                case "U_KP":
+                                    clsDriverFunktionen.Locations = true;
+                                    break;
 
                             }
                         }
@@ -495,7 +499,7 @@ namespace WelroTro
             bBerechtigungenHeruntergelden = true;
             CloseProgressDialogue();
 
-            if (clsDriverFunktionen.Urlaub == true || clsDriverFunktionen.Krankmeldung == true || clsDriverFunktionen.AssetAuswahl == true || clsDriverFunktionen.Aufgaben == true || clsDriverFunktionen.Dokumentation == true || clsDriverFunktionen.Messaging == true) 
+            if (clsDriverFunktionen.Urlaub == true || clsDriverFunktionen.Krankmeldung == true || clsDriverFunktionen.AssetAuswahl == true || clsDriverFunktionen.Arbeitszeiterfassung == true || clsDriverFunktionen.Aufgaben == true || clsDriverFunktionen.Dokumentation == true || clsDriverFunktionen.Messaging == true || clsDriverFunktionen.Links == true || clsDriverFunktionen.Locations == true) 
             {
                 LoadDriverOptions();
             }
@@ -1134,6 +1138,7 @@ namespace WelroTro
 
                 }
 
+                msisdnCursor.Close();
             }
 
             string[] uresults = new String[] { "*" };
@@ -1160,6 +1165,8 @@ namespace WelroTro
                     //not so important
 
                 }
+
+                driverCursor.Close();
             }
         }
 
@@ -1199,7 +1206,7 @@ namespace WelroTro
 
                 XmlElement xmlElement = await api.CheckForAstrataLogIn(clsVariableNamen.AstrataMsisdn);
 
-                
+                CloseProgressDialogue();
 
                 if (xmlElement != null)
                 {
@@ -1228,8 +1235,6 @@ namespace WelroTro
 
 
                         }
-
-                        CloseProgressDialogue();
 
                         if (clsFunktionen.GetIntValue(clsVariableNamen.AstrataButtonActive) != 1)
                         {

@@ -472,13 +472,11 @@ namespace WelroTro.Activities
                     clsVariableNamen.VehicleId = iStandardVehicle_ID;
                 }
 
-                // Locations does not appear in this check. A user who has only the Locations right
-                // still gets the "no functions" message.
                 if (clsDriverFunktionen.Urlaub == false && clsDriverFunktionen.Krankmeldung == false &&
                 clsDriverFunktionen.AssetAuswahl == false &&
                 clsDriverFunktionen.Arbeitszeiterfassung == false &&
                 clsDriverFunktionen.Aufgaben == false && clsDriverFunktionen.Dokumentation == false &&
-                clsDriverFunktionen.Messaging == false && clsDriverFunktionen.Links == false && iStandardVehicle_ID <= 0)
+                clsDriverFunktionen.Messaging == false && clsDriverFunktionen.Links == false && clsDriverFunktionen.Locations == false && iStandardVehicle_ID <= 0)
                 {
                     ShowNegativeAction(this.Resources.GetString(Resource.String.text_no_functions_to_select));
                 }
@@ -628,10 +626,10 @@ namespace WelroTro.Activities
                                 case "D_KP":
                                     clsDriverFunktionen.Locations = true;
                                     break;
-                                // Only the exact code "D_Abmelden_60" matches. Splitting it on '_'
-                                // gives three parts, and the third part, 60, becomes the logout
-                                // time in minutes.
-                                case "D_Abmelden_60":
+                                // Any code that starts with "D_Abmelden" matches. Splitting it on '_'
+                                // gives three parts, and the third part, for example 60, becomes the
+                                // logout time in minutes.
+                                case string strAbmelden when strAbmelden.StartsWith("D_Abmelden"):
                                     string[] s1AbmeldeZeit = xmlNode.InnerText.Split('_');
                                     if (s1AbmeldeZeit.Length == 3)
                                     {
@@ -653,8 +651,6 @@ namespace WelroTro.Activities
 
         private async Task<bool> GetDataSystembenutzer()
         {
-            // Locations is not reset on this path, so its value from an earlier driver load is
-            // kept.
             clsDriverFunktionen.Urlaub = false;
             clsDriverFunktionen.Krankmeldung = false;
             clsDriverFunktionen.AssetAuswahl = false;
@@ -668,6 +664,7 @@ namespace WelroTro.Activities
             clsDriverFunktionen.Messaging = false;
             clsDriverFunktionen.MessagingTranslation = false;
             clsDriverFunktionen.Links = false;
+            clsDriverFunktionen.Locations = false;
 
             await Task.Run(async () =>
             {
@@ -741,6 +738,9 @@ namespace WelroTro.Activities
                                         break;
                                     case "U_LI":
                                         clsDriverFunktionen.Links = true;
+                                        break;
+                                    case "U_KP":
+                                        clsDriverFunktionen.Locations = true;
                                         break;
                                 }
 

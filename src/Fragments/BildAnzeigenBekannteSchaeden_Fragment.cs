@@ -9,8 +9,8 @@ using Java.Util;
 namespace WelroTro.Fragments
 {
     /// <summary>
-    /// Dialog that shows one stored damage photo; the image bytes are supplied only through the
-    /// constructor and held for the dialog's lifetime.
+    /// Dialog that shows one stored damage photo; the image bytes are supplied through the
+    /// constructor and kept in the fragment's arguments, so a recreated dialog shows them again.
     /// </summary>
     public class BildAnzeigenBekannteSchaeden_Fragment : DialogFragment
     {
@@ -19,14 +19,21 @@ namespace WelroTro.Fragments
         private Button btnClose;
         private LinearLayout myLayout;
 
+        public BildAnzeigenBekannteSchaeden_Fragment()
+        {
+        }
+
         public BildAnzeigenBekannteSchaeden_Fragment(byte[] _imgByte)
         {
             imgByte = _imgByte;
+            Arguments = new Bundle();
+            Arguments.PutByteArray("imgByte", _imgByte);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.imgByte = Arguments.GetByteArray("imgByte");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -28,14 +28,21 @@ namespace WelroTro.Fragments
 
         public event EventHandler OnButtonRemovePictureCliced;
 
+        public BildOptionsSchadenMelden_Fragment()
+        {
+        }
+
         public BildOptionsSchadenMelden_Fragment(byte[] _imgByte )
         {
             this.imgByte = _imgByte;
+            Arguments = new Bundle();
+            Arguments.PutByteArray("imgByte", _imgByte);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.imgByte = Arguments.GetByteArray("imgByte");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

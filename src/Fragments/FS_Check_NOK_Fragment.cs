@@ -25,10 +25,17 @@ namespace WelroTro.Fragments
         string strDriverName;
         bool bSeqNr;
 
+        public FS_Check_NOK_Fragment()
+        {
+        }
+
         public FS_Check_NOK_Fragment(string driverName, bool isSeqNr)
         {
             this.strDriverName = driverName;
             this.bSeqNr = isSeqNr;
+            Arguments = new Bundle();
+            Arguments.PutString("strDriverName", driverName);
+            Arguments.PutBoolean("bSeqNr", isSeqNr);
         }
 
         public event EventHandler OnButtonOKCliced;
@@ -36,6 +43,8 @@ namespace WelroTro.Fragments
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.strDriverName = Arguments.GetString("strDriverName");
+            this.bSeqNr = Arguments.GetBoolean("bSeqNr");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -25,9 +25,15 @@ namespace WelroTro.Fragments
         TextView txtMessage;
         string strDriverName;
 
+        public FS_Check_OK_Fragment()
+        {
+        }
+
         public FS_Check_OK_Fragment(string driverName)
         {
             this.strDriverName = driverName;
+            Arguments = new Bundle();
+            Arguments.PutString("strDriverName", driverName);
         }
 
         public event EventHandler OnButtonOKCliced;
@@ -35,6 +41,7 @@ namespace WelroTro.Fragments
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.strDriverName = Arguments.GetString("strDriverName");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

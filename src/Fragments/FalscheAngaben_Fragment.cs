@@ -28,12 +28,19 @@ namespace WelroTro.Fragments
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.strMessage = Arguments.GetString("strMessage");
 
+        }
+
+        public FalscheAngaben_Fragment()
+        {
         }
 
         public FalscheAngaben_Fragment( string strMessage)
         {
             this.strMessage = strMessage;
+            Arguments = new Bundle();
+            Arguments.PutString("strMessage", strMessage);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -25,14 +25,21 @@ namespace WelroTro.Fragments
         string strMessage;
         public event EventHandler OnButtonCliced;
 
+        public NegativeAction_Fragment()
+        {
+        }
+
         public NegativeAction_Fragment(string strMessage)
         {
             this.strMessage = strMessage;
+            Arguments = new Bundle();
+            Arguments.PutString("strMessage", strMessage);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.strMessage = Arguments.GetString("strMessage");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -30,6 +30,12 @@ namespace WelroTro.Fragments
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.iMax = Arguments.GetInt("iMax");
+            this.iPosition = Arguments.GetInt("iPosition");
+        }
+
+        public NumberPickerDialog_Fragment()
+        {
         }
 
         public NumberPickerDialog_Fragment (int Max, int position)
@@ -37,6 +43,9 @@ namespace WelroTro.Fragments
             this.iMin = 0;
             this.iMax = Max;
             this.iPosition = position;
+            Arguments = new Bundle();
+            Arguments.PutInt("iMax", Max);
+            Arguments.PutInt("iPosition", position);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

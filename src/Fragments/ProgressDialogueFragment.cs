@@ -18,14 +18,21 @@ namespace WelroTro.Fragments
         string status;
         clsWelroTroApi api = new clsWelroTroApi();
 
+        public ProgressDialogueFragment()
+        {
+        }
+
         public ProgressDialogueFragment(string _status)
         {
             this.status = _status;
+            Arguments = new Bundle();
+            Arguments.PutString("status", _status);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            this.status = Arguments.GetString("status");
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

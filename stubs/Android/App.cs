@@ -124,6 +124,7 @@ namespace AndroidX.Fragment.App
     {
         public Android.App.Activity Activity { get; internal set; }
         public Context Context => Activity;
+        public Bundle Arguments { get; set; }
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
         public virtual void OnViewCreated(View view, Bundle savedInstanceState) { }

@@ -34,7 +34,19 @@ namespace Android
 
 namespace Android.OS
 {
-    public class Bundle : Java.Lang.Object { internal readonly Dictionary<string, object> Werte = new Dictionary<string, object>(); }
+    public class Bundle : Java.Lang.Object
+    {
+        internal readonly Dictionary<string, object> Werte = new Dictionary<string, object>();
+        private T Get<T>(string key) => Werte.TryGetValue(key, out var w) && w is T t ? t : default;
+        public void PutString(string key, string value) => Werte[key] = value;
+        public string GetString(string key) => Get<string>(key);
+        public void PutInt(string key, int value) => Werte[key] = value;
+        public int GetInt(string key) => Get<int>(key);
+        public void PutBoolean(string key, bool value) => Werte[key] = value;
+        public bool GetBoolean(string key) => Get<bool>(key);
+        public void PutByteArray(string key, byte[] value) => Werte[key] = value;
+        public byte[] GetByteArray(string key) => Get<byte[]>(key);
+    }
     public interface IParcelable { }
     public static class Process
     {

@@ -69,10 +69,27 @@ namespace WelroTro.Tests
         }
 
         [Fact]
-        public void SystemUserWithULiSeesLinks()
+        public void OnlyLocationsIsAFunctionAfterPasswordAndFsTag()
+        {
+            Rechte("DriverFunktionen", "D_KP");
+            Device.Start();
+            string screen = Login("erika");
+            Assert.Contains("LocationsLayout", screen);
+            Assert.DoesNotContain("Keine Funktionen zur Auswahl.", screen);
+
+            Run("back", "nfc FS;WelroTro;Beispiel,Erika;4");
+            Assert.Contains("LocationsLayout", Run("click btnCheckOK"));
+        }
+
+        [Fact]
+        public void SystemUserAfterADriverSeesLinksButNotTheDriversLocations()
         {
             Device.Start();
-            Assert.Contains("LinksLayout", Login("dispo"));
+            Login();
+            Run("back");
+            string screen = Login("dispo");
+            Assert.Contains("LinksLayout", screen);
+            Assert.DoesNotContain("LocationsLayout", screen);
         }
     }
 }

@@ -89,6 +89,14 @@ namespace WelroTro.Tests
         }
 
         [Fact]
+        public void AstrataCheckWithoutAnAnswerClosesTheProgress()
+        {
+            Astrata("DF0000000003");
+            Server.Dispose();
+            Assert.DoesNotContain("ProgressDialogueFragment", Device.Start());
+        }
+
+        [Fact]
         public void AstrataButtonLogsTheDriverIn()
         {
             Astrata("DF0000000003");
