@@ -58,7 +58,7 @@ namespace WelroTro.Classes
         }
 
         /// <summary>
-        /// Schreibt ein Dokument des Webservice (Dateiname, Dateityp, Daten) in den Ordner der App und übergibt es einem Betrachter
+        /// Schreibt ein Dokument des Webservice (Dateiname, Dateityp, Daten) in den Ordner der App und übergibt es über den FileProvider einem Betrachter
         /// </summary>
         /// <returns>False, wenn die Antwort kein Dokument mit Daten ist</returns>
         internal static bool DokumentAnzeigen(Android.Content.Context context, XmlElement xmlElement)
@@ -72,7 +72,7 @@ namespace WelroTro.Classes
             System.IO.File.WriteAllBytes(strPfad, Convert.FromBase64String(xmlElement["Daten"].InnerText));
 
             Android.Content.Intent intent = new Android.Content.Intent(Android.Content.Intent.ActionView);
-            intent.SetDataAndType(Android.Net.Uri.FromFile(new Java.IO.File(strPfad)), xmlElement["Dateityp"].InnerText == "pdf" ? "application/pdf" : "image/jpeg");
+            intent.SetDataAndType(AndroidX.Core.Content.FileProvider.GetUriForFile(context, context.PackageName + ".fileprovider", new Java.IO.File(strPfad)), xmlElement["Dateityp"].InnerText == "pdf" ? "application/pdf" : "image/jpeg");
             intent.AddFlags(Android.Content.ActivityFlags.GrantReadUriPermission);
             context.StartActivity(intent);
             return true;

@@ -64,7 +64,6 @@ namespace Android.Net
         private readonly string text;
         private Uri(string text) { this.text = text; }
         public static Uri Parse(string text) => new Uri(text);
-        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
         public string Path => new System.Uri(text).AbsolutePath;
         public override string ToString() => text;
     }
@@ -236,7 +235,16 @@ namespace Android.Provider
     public static class MediaStore { public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE"; }
 }
 namespace Android.Content { public class IntentFilter { public IntentFilter(string action) { } } }
-namespace AndroidX.Core.Content { public static class ContextCompat { } }
+namespace AndroidX.Core.Content
+{
+    public static class ContextCompat { }
+    // FileProvider: a content Uri for a file of the app's files folder, under the root "dokumente" of Resources/xml/file_paths.xml
+    public static class FileProvider
+    {
+        public static Android.Net.Uri GetUriForFile(Android.Content.Context context, string authority, Java.IO.File file)
+            => Android.Net.Uri.Parse("content://" + authority + "/dokumente/" + System.IO.Path.GetFileName(file.AbsolutePath));
+    }
+}
 namespace Java.Lang { public class NoClassDefFoundError : Exception { } }
 namespace Plugin.Permissions
 {

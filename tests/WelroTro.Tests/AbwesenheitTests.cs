@@ -56,7 +56,7 @@ namespace WelroTro.Tests
             var intent = Device.Fremde.Single();
             Assert.Equal("application/pdf", intent.Type);
             Assert.EndsWith("Urlaub_1.pdf", intent.Data.Path);
-            Assert.StartsWith("%PDF", File.ReadAllText(intent.Data.Path));
+            Assert.StartsWith("%PDF", Dokument(intent.Data));
         }
 
         [Fact]

@@ -41,6 +41,13 @@ namespace WelroTro.Tests
 
         protected string Login(string user = "max") => Run("type txtCompany WelroTro", "type txtUser " + user, "type txtPassword geheim", "click btnAnmelden");
 
+        /// <summary>What a viewer reads through the app's FileProvider for a content Uri it was handed.</summary>
+        protected static string Dokument(Android.Net.Uri uri)
+        {
+            Assert.StartsWith("content://eu.welrotro.welrotro.fileprovider/dokumente/", uri.ToString());
+            return File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Path.GetFileName(uri.Path)));
+        }
+
         public void Dispose() => Server.Dispose();
     }
 }

@@ -34,7 +34,7 @@ namespace WelroTro.Tests
             Run("click layoutDokumenteReadClick 1");
             var intent = Device.Fremde.Single();
             Assert.EndsWith("Dienstplan_Muster.pdf", intent.Data.Path);
-            Assert.StartsWith("%PDF", File.ReadAllText(intent.Data.Path));
+            Assert.StartsWith("%PDF", Dokument(intent.Data));
             var gelesen = Server.Daten.Descendants("Dokument").Single(d => (string)d.Attribute("Id") == "601").Element("Geoeffnet");
             Assert.Equal("3", (string)gelesen.Attribute("DriverId"));
         }

@@ -74,7 +74,7 @@ namespace WelroTro.Tests
             Assert.DoesNotContain("dialog BildAnzeigenBekannteSchaeden_Fragment", screen);
             var viewer = Device.Fremde.Single();
             Assert.Equal("application/pdf", viewer.Type);
-            Assert.StartsWith("%PDF", File.ReadAllText(viewer.Data.Path));
+            Assert.StartsWith("%PDF", Dokument(viewer.Data));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace WelroTro.Tests
             Run("click layoutTaskView 0", "click layoutTaskListDokumenteRead 0");
             var intent = Device.Fremde.Single();
             Assert.Equal("application/pdf", intent.Type);
-            Assert.StartsWith("%PDF", File.ReadAllText(intent.Data.Path));
+            Assert.StartsWith("%PDF", Dokument(intent.Data));
             Assert.Equal("1", Attr("Dokument", "500", "IsGeoeffnet"));
             Assert.Equal("1", Attr("Dokument", "500", "IsGelesen"));
         }
