@@ -27,7 +27,7 @@ using Android.Util;
 namespace WelroTro
 {
 
-    [Activity(Label = "@string/app_name", MainLauncher = true, Exported = true)]
+    [Activity(Label = "@string/app_name", MainLauncher = true, Exported = true, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
     [IntentFilter(new[] { global::Android.Nfc.NfcAdapter.ActionNdefDiscovered },
                         DataMimeType = ViewApeMimeType,
                         Categories = new string[] { global::Android.Content.Intent.CategoryDefault })]
@@ -756,6 +756,7 @@ namespace WelroTro
                         objUS.LastLogin = DateTime.Now;
                         objUS.Company = strCompany;
                         objUS.DriverId = clsFunktionen.GetIntValue(strInventarId);
+                        objUS.SystemBenutzerId = 0;
                         clsVariableNamen.DriverId = objUS.DriverId;
                         clsVariableNamen.SystembenutzerId = 0;
 
@@ -815,6 +816,7 @@ namespace WelroTro
                         objUS.LastLogin = DateTime.Now;
                         objUS.Company = strCompany;
                         objUS.DriverId = clsFunktionen.GetIntValue(strInventarId);
+                        objUS.SystemBenutzerId = 0;
                         clsVariableNamen.DriverId = objUS.DriverId;
                         clsVariableNamen.SystembenutzerId = 0;
 
@@ -1247,6 +1249,11 @@ namespace WelroTro
 
                         
                     }
+                }
+
+                if (!clsVariableNamen.AstrataDriverLoggedIn)
+                {
+                    btnAnmeldenAstrata.Visibility = ViewStates.Gone;
                 }
             
             }

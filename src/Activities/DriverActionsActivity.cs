@@ -920,7 +920,7 @@ namespace WelroTro.Activities
                     IntentTasksListActivity.PutExtra("DriverName", strDriverName);
                     IntentTasksListActivity.PutExtra("DriverId", strDriverId);
                     IntentTasksListActivity.PutExtra("VehicleId", 0);
-                    IntentTasksListActivity.PutExtra("BenutzerId", 0);
+                    IntentTasksListActivity.PutExtra("BenutzerId", iSystembenutzerId);
                     this.StartActivity(IntentTasksListActivity);
                 }
         }
@@ -940,7 +940,7 @@ namespace WelroTro.Activities
                     IntentDocumantationListActivity.PutExtra("DriverName", strDriverName);
                     IntentDocumantationListActivity.PutExtra("DriverId", strDriverId);
                     IntentDocumantationListActivity.PutExtra("VehicleId", "0");
-                    IntentDocumantationListActivity.PutExtra("BenutzerId", "0");
+                    IntentDocumantationListActivity.PutExtra("BenutzerId", iSystembenutzerId.ToString());
                     IntentDocumantationListActivity.PutExtra("Modul", "Driver");
                     this.StartActivity(IntentDocumantationListActivity);
                 }

@@ -12,7 +12,7 @@ using WelroTro.DataModels;
 namespace WelroTro.Activities
 {
     /// <summary>
-    /// Lists the driver's links (isDriver "1") or the links of the vehicle in clsVariableNamen; a
+    /// Lists the driver's links (isDriver "1") or the links of the vehicle in the extra VehicleId; a
     /// link clicked opens in the browser.
     /// </summary>
     [Activity(Label = "", MainLauncher = false)]
@@ -43,7 +43,7 @@ namespace WelroTro.Activities
             }
             else
             {
-                Ausgabe = await api.GetLinksVehicles(clsVariableNamen.Company, clsVariableNamen.VehicleId);
+                Ausgabe = await api.GetLinksVehicles(clsVariableNamen.Company, Intent.GetIntExtra("VehicleId", 0));
             }
             lstLinks = clsFunktionen.GetListe<clsLink>(Ausgabe);
 

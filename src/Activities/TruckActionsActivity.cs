@@ -280,11 +280,9 @@ namespace WelroTro.Activities
 
         void LinksLayout_Click(object sender, EventArgs e)
         {
-            clsVariableNamen.VehicleId = iVehicleId;
-            clsVariableNamen.VehicleBezeichnung = strVehicleName;
-
             Intent IntentLinksActivity = new Intent(this, typeof(LinksActivity));
             IntentLinksActivity.PutExtra("isDriver", "0");
+            IntentLinksActivity.PutExtra("VehicleId", iVehicleId);
             this.StartActivity(IntentLinksActivity);
         }
 

@@ -33,6 +33,12 @@ namespace WelroTro.Fragments
         {
             base.OnCreate(savedInstanceState);
             this.status = Arguments.GetString("status");
+
+            // A dialog restored after the activity was recreated belongs to no running operation, so nothing would close it
+            if (savedInstanceState != null)
+            {
+                Dismiss();
+            }
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -47,6 +47,7 @@ namespace WelroTro.Fragments
         private void BtnOK_Click(object sender, EventArgs e)
         {
             this.OnButtonOKCliced?.Invoke(this, new EventArgs());
+            Dismiss();
 
         }
     }

@@ -261,7 +261,7 @@ namespace WelroTro.Server
             if (ById("Fahrzeug", I("iVehicleID")) == null) return false;
             var imgs = Kids(op, "imgArray").Select(b => P(b, "Bild")).Where(b => b != "").Take(4).ToList();
             F.Add(new XElement("Schaden", new XAttribute("Id", Next("Schaden")), new XAttribute("VehicleId", I("iVehicleID")), new XAttribute("EquipmentId", I("iEquipmentID")), new XAttribute("DriverId", I("iDriverID")),
-                new XAttribute("SystembenutzerId", I("iSystembenutzerId")), new XAttribute("Beschreibung", P("strBeschreibung")), new XAttribute("Status", 0), new XAttribute("TimeStamp", Now()),
+                new XAttribute("SystembenutzerId", I("iSystembenutzerId")), new XAttribute("Beschreibung", P("strBeschreibung")), new XAttribute("Status", 0), new XAttribute("TimeStamp", Now(DateTime.UtcNow)),
                 imgs.Select((b, i) => new XElement("Bild" + (i + 1), b))));
             return true;
         }

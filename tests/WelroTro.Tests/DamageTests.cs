@@ -44,6 +44,12 @@ namespace WelroTro.Tests
             Assert.Contains("dialog SchadenMeldungOK_Fragment", Run("click btnSchadenSenden"));
             Assert.Contains("SchadenMeldenMitSystembenuter", Server.Aufrufe);
             Assert.Equal("1", (string)Server.Daten.Root.Element("Firma").Elements("Schaden").Last().Attribute("SystembenutzerId"));
+
+            Device = new Android.Device.Device(typeof(MainActivity).Assembly);
+            Device.Start();
+            Run("nfc FS;WelroTro;Muster,Max;3", "click btnCheckOK", "click MyVehicleLayout", "click SchadenMeldenLayout", "type editTextSchadenBeschreibung Spiegel", "click btnSchadenSenden");
+            var schaden = Server.Daten.Root.Element("Firma").Elements("Schaden").Last();
+            Assert.Equal(("3", "0"), ((string)schaden.Attribute("DriverId"), (string)schaden.Attribute("SystembenutzerId")));
         }
 
         [Fact]

@@ -80,12 +80,19 @@ namespace WelroTro.Tests
             Assert.Contains("CheckFahrerSystenbenuterAbgemeldet2", Server.Aufrufe);
         }
 
-        void Astrata(string karte, string fahrer = "1003")
+        void Astrata(string karte, string fahrer = "1003", string ereignis = "LOGGED_IN")
         {
             const string uri = "content://eu.astrata.add.providers.DriverLincProvider/";
             Device.ContentProvider[uri + "msisdn"] = new List<Dictionary<string, string>> { new Dictionary<string, string> { ["value"] = "491701234567", ["live"] = "1" } };
             Device.ContentProvider[uri + "driverlogevents"] = new List<Dictionary<string, string>> { new Dictionary<string, string>
-                { ["DriverId"] = fahrer, ["Event"] = "LOGGED_IN", ["CompanyId"] = "77", ["DriverCardId"] = karte, ["DriverName"] = "Max Muster", ["Timestamp"] = "1700000000000" } };
+                { ["DriverId"] = fahrer, ["Event"] = ereignis, ["CompanyId"] = "77", ["DriverCardId"] = karte, ["DriverName"] = "Max Muster", ["Timestamp"] = "1700000000000" } };
+        }
+
+        [Fact]
+        public void AstrataButtonIsHiddenAfterTheDriverLoggedOut()
+        {
+            Astrata("DF0000000003", ereignis: "LOGGED_OUT");
+            Assert.DoesNotContain("btnAnmeldenAstrata", Device.Start());
         }
 
         [Fact]

@@ -21,6 +21,16 @@ namespace WelroTro.Tests
         }
 
         [Fact]
+        public void SystemUserSeesTheTasksMeantForHim()
+        {
+            Device.Start();
+            Login("dispo");
+            string screen = Run("click AufgabenLayout");
+            Assert.Contains("textViewTaskTitle TextView \"Fahrerbesprechung vorbereiten\"", screen);
+            Assert.DoesNotContain("Tour 4711", screen);
+        }
+
+        [Fact]
         public void ClosedTaskWithRemarkMovesToClosedListAndCounterGoesDown()
         {
             Aufgaben();

@@ -66,6 +66,10 @@ namespace WelroTro.Tests
             string screen = Run("click LinksLayout");
             Assert.StartsWith("LinksActivity", screen);
             Assert.Contains("Wartungsplan LKW 100", screen);
+
+            Run("back", "back", "click layoutVehicleRow 1");
+            Assert.DoesNotContain("Wartungsplan LKW 100", Run("click LinksLayout"));
+            Assert.Contains("headerTextView TextView \"LKW MU-WT 100\"", Run("back", "back", "back", "back", "click MyVehicleLayout"));
         }
 
         [Fact]
