@@ -139,7 +139,6 @@ namespace WelroTro.Activities
                 SchadenMeldungOK_Fragment dialog = new SchadenMeldungOK_Fragment();
                 dialog.OnButtonOKCliced += (s, args) =>
                 {
-                    dialog.Dismiss();
                     Finish();
                 };
                 dialog.Cancelable = false;

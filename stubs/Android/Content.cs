@@ -37,7 +37,7 @@ namespace Android.OS
     public class Bundle : Java.Lang.Object
     {
         internal readonly Dictionary<string, object> Werte = new Dictionary<string, object>();
-        private T Get<T>(string key) => Werte.TryGetValue(key, out var w) && w is T t ? t : default;
+        internal T Get<T>(string key, T standard = default) => Werte.TryGetValue(key, out var w) && w is T t ? t : standard;
         public void PutString(string key, string value) => Werte[key] = value;
         public string GetString(string key) => Get<string>(key);
         public void PutInt(string key, int value) => Werte[key] = value;
@@ -91,7 +91,7 @@ namespace Android.Content
         public Intent SetFlags(ActivityFlags flags) => this;
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
         public Intent PutExtra(string name, object value) { Extras.Werte[name] = value; return this; }
-        private T Get<T>(string name, T standard) => Extras.Werte.TryGetValue(name, out var w) && w is T t ? t : standard;
+        private T Get<T>(string name, T standard) => Extras.Get(name, standard);
         public string GetStringExtra(string name) => Get<string>(name, null);
         public bool GetBooleanExtra(string name, bool standard) => Get(name, standard);
         public int GetIntExtra(string name, int standard) => Get(name, standard);
