@@ -1123,8 +1123,8 @@ namespace WelroTro
         {
             InitialiseAstrataValues();
 
-            string[] jresults = new String[] { "*" };
-            var msisdnCursor = ContentResolver.Query(URI_MSISDN, jresults, null, null, null);
+            string[] msisdnProjection = new String[] { "*" };
+            var msisdnCursor = ContentResolver.Query(URI_MSISDN, msisdnProjection, null, null, null);
 
             if (msisdnCursor != null)
             {
@@ -1143,8 +1143,8 @@ namespace WelroTro
                 msisdnCursor.Close();
             }
 
-            string[] uresults = new String[] { "*" };
-            var driverCursor = ContentResolver.Query(URI_DriverLogEvents, uresults, null, null, null);
+            string[] driverProjection = new String[] { "*" };
+            var driverCursor = ContentResolver.Query(URI_DriverLogEvents, driverProjection, null, null, null);
 
             if (driverCursor != null)
             {
@@ -1157,10 +1157,10 @@ namespace WelroTro
                     clsVariableNamen.AstrataCompanyId = driverCursor.GetString(driverCursor.GetColumnIndex("CompanyId"));
                     clsVariableNamen.AstrataDriverCardId = driverCursor.GetString(driverCursor.GetColumnIndex("DriverCardId"));
                     clsVariableNamen.AstrataDriverName = driverCursor.GetString(driverCursor.GetColumnIndex("DriverName"));
-                    long x = driverCursor.GetLong(driverCursor.GetColumnIndex("Timestamp"));
-                    DateTime ntime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+                    long timestamp = driverCursor.GetLong(driverCursor.GetColumnIndex("Timestamp"));
+                    DateTime dtEpoch = new DateTime(1970, 1, 1, 0, 0, 0, 0);
 
-                    clsVariableNamen.AstrataDateTimeLastDriverEvent = (ntime.AddMilliseconds(x));
+                    clsVariableNamen.AstrataDateTimeLastDriverEvent = (dtEpoch.AddMilliseconds(timestamp));
                 }
                 catch (Exception ex)
                 {

@@ -574,7 +574,7 @@ namespace WelroTro
         /// <param name="iVehicleId">Fahrzeug ID</param>
         /// <param name="iSystembenutzer">Systembenutzer ID</param>
         /// <returns></returns>
-        public  async System.Threading.Tasks.Task<bool> SetDokumentAllgemeinStatusGelesen(string strCompany, long iDokumentId, int iDriverId, int iVehicleId, int iSystembenutzer)
+        public  async System.Threading.Tasks.Task<bool> SetDokumentAllgemeinStatusGeoefnet(string strCompany, long iDokumentId, int iDriverId, int iVehicleId, int iSystembenutzer)
         {
 
             // False if the call throws.
@@ -584,8 +584,6 @@ namespace WelroTro
             {
                 try
                 {
-                    // The method name says Gelesen, but it calls the server's Geoefnet method, so
-                    // it marks the document as opened.
                     ret = api.SetDokumentAllgemeinStatusGeoefnet(strCompany, iDokumentId, iDriverId, iVehicleId, iSystembenutzer);
 
                 }

@@ -99,7 +99,7 @@ namespace WelroTro.Activities
                 return;
             }
 
-            await api.SetDokumentAllgemeinStatusGelesen(strCompany, objDokument.DokumentId, iDriverId, iVehicleId, iBenutzerId);
+            await api.SetDokumentAllgemeinStatusGeoefnet(strCompany, objDokument.DokumentId, iDriverId, iVehicleId, iBenutzerId);
         }
 
         private void ShowProgressDialogue(string status)

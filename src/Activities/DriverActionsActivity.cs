@@ -262,39 +262,39 @@ namespace WelroTro.Activities
                 XmlElement Ausgabe = await api.GetIdsDriver(clsVariableNamen.Company, clsVariableNamen.DriverId);
                 if (Ausgabe != null && Ausgabe.Name == "User")
                 {
-                    foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                    foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                     {
-                        switch (xmlFahrzeugNode.Name)
+                        switch (xmlChildNode.Name)
                         {
                             case "UnternehmenId":
-                                clsVariableNamen.UnternehmenId = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.UnternehmenId = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                 break;
                             case "GruppenId":
-                                clsVariableNamen.GruppenId = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.GruppenId = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                 break;
                             case "Vorname":
-                                clsVariableNamen.DriverVorname = xmlFahrzeugNode.InnerText;
+                                clsVariableNamen.DriverVorname = xmlChildNode.InnerText;
                                 break;
                             case "Nachname":
-                                clsVariableNamen.DriverNachname = xmlFahrzeugNode.InnerText;
+                                clsVariableNamen.DriverNachname = xmlChildNode.InnerText;
                                 break;
                             // This is the sequence number the server expects. SetFunktionen
                             // compares it with the number read from the NFC tag.
                             case "NFC_Tag_Seq_Nr":
-                                clsVariableNamen.NFC_Tag_Seq_Nr_API = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.NFC_Tag_Seq_Nr_API = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                 break;
                             case "NFC_Tag_Gesperrt":
-                                clsVariableNamen.NFC_Tag_Gesperrt = clsFunktionen.GetBoolValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.NFC_Tag_Gesperrt = clsFunktionen.GetBoolValue(xmlChildNode.InnerText);
                                 break;
                             // A VehicleId above zero later makes the My Vehicle card visible.
                             case "VehicleId":
-                                iStandardVehicle_ID = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                iStandardVehicle_ID = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                 break;
                             case "VehicleKurzform":
-                                strVehicleKurzform = xmlFahrzeugNode.InnerText;
+                                strVehicleKurzform = xmlChildNode.InnerText;
                                 break;
                             case "VehicleBezeichung":
-                                strVehicleBezeichnung = xmlFahrzeugNode.InnerText;
+                                strVehicleBezeichnung = xmlChildNode.InnerText;
                                 break;
                         }
                     }
@@ -324,24 +324,24 @@ namespace WelroTro.Activities
                 XmlElement Ausgabe = await api.GetIdsSystembenutzer(clsVariableNamen.Company, clsVariableNamen.SystembenutzerId);
                 if (Ausgabe != null && Ausgabe.Name == "User")
                 {
-                    foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                    foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                     {                        
-                            switch (xmlFahrzeugNode.Name)
+                            switch (xmlChildNode.Name)
                             {
                             case "UnternehmenId":
-                                   clsVariableNamen.UnternehmenId = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                   clsVariableNamen.UnternehmenId = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                     break;
                             case "Kurzform":
-                                clsVariableNamen.SystembenutzerKurzform = xmlFahrzeugNode.InnerText;
+                                clsVariableNamen.SystembenutzerKurzform = xmlChildNode.InnerText;
                                 break;
                             case "Bezeichnung":
-                                clsVariableNamen.SystembenutzerBezeichnung = xmlFahrzeugNode.InnerText;
+                                clsVariableNamen.SystembenutzerBezeichnung = xmlChildNode.InnerText;
                                 break;
                             case "NFC_Tag_Seq_Nr":
-                                clsVariableNamen.NFC_Tag_Seq_Nr_API = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.NFC_Tag_Seq_Nr_API = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                                 break;
                             case "NFC_Tag_Gesperrt":
-                                clsVariableNamen.NFC_Tag_Gesperrt = clsFunktionen.GetBoolValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.NFC_Tag_Gesperrt = clsFunktionen.GetBoolValue(xmlChildNode.InnerText);
                                 break;
                                  }
                         
@@ -358,15 +358,15 @@ namespace WelroTro.Activities
             XmlElement Ausgabe = await api.GetMessagingBerechtigungen(clsVariableNamen.Company, clsVariableNamen.DriverId, clsVariableNamen.SystembenutzerId);
             if (Ausgabe != null && Ausgabe.Name == "User")
             {
-                foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                 {
-                    switch (xmlFahrzeugNode.Name)
+                    switch (xmlChildNode.Name)
                         {
                             case "KommunikationDriver":
-                            clsVariableNamen.DriverNachrichten = clsFunktionen.GetBoolValue(xmlFahrzeugNode.InnerText);
+                            clsVariableNamen.DriverNachrichten = clsFunktionen.GetBoolValue(xmlChildNode.InnerText);
                                 break;
                             case "KommunikationDisp":                                
-                                clsVariableNamen.DispoNachrichten = clsFunktionen.GetBoolValue(xmlFahrzeugNode.InnerText);
+                                clsVariableNamen.DispoNachrichten = clsFunktionen.GetBoolValue(xmlChildNode.InnerText);
                                 break;
                         }
                     
@@ -504,15 +504,15 @@ namespace WelroTro.Activities
             XmlElement Ausgabe = await api.GetDriverTasksCounter(strCompany, clsFunktionen.GetIntValue(strDriverId));
             if (Ausgabe != null && Ausgabe.Name == "TasksCounter")
             {
-                foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                 {
-                    switch (xmlFahrzeugNode.Name)
+                    switch (xmlChildNode.Name)
                     {
                         case "NewTasks":
-                            iAnzahlNeueTasks = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                            iAnzahlNeueTasks = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                             break;
                         case "Tasks":
-                            iAnzahlAktueleTasks = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                            iAnzahlAktueleTasks = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                             break;
                     }
                 }
@@ -531,12 +531,12 @@ namespace WelroTro.Activities
              Ausgabe = await api.GetMessagesCounter(strCompany, clsVariableNamen.DriverId, clsVariableNamen.SystembenutzerId);
             if (Ausgabe != null && Ausgabe.Name == "MessagesCounter")
             {
-                foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                 {
-                    switch (xmlFahrzeugNode.Name)
+                    switch (xmlChildNode.Name)
                     {
                         case "NewMessages":
-                            iAnzahlNeueMessages = clsFunktionen.GetIntValue(xmlFahrzeugNode.InnerText);
+                            iAnzahlNeueMessages = clsFunktionen.GetIntValue(xmlChildNode.InnerText);
                             break;
                     }
                 }
@@ -581,9 +581,9 @@ namespace WelroTro.Activities
                 // InnerText is one code.
                 if (Ausgabe != null && Ausgabe.Name == "DriverFunktionen")
                 {
-                    foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                    foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                     {
-                        foreach (XmlNode xmlNode in xmlFahrzeugNode.ChildNodes)
+                        foreach (XmlNode xmlNode in xmlChildNode.ChildNodes)
                         {
                             switch (xmlNode.InnerText)
                             {
@@ -680,9 +680,9 @@ namespace WelroTro.Activities
 
                     if (Ausgabe != null && Ausgabe.Name == "SytembenutzerFunktionen")
                     {
-                        foreach (XmlNode xmlFahrzeugNode in Ausgabe.ChildNodes)
+                        foreach (XmlNode xmlChildNode in Ausgabe.ChildNodes)
                         {
-                            foreach (XmlNode xmlNode in xmlFahrzeugNode.ChildNodes)
+                            foreach (XmlNode xmlNode in xmlChildNode.ChildNodes)
                             {
                                 // Any code that starts with "U_Abmelden" and has three parts sets
                                 // the timeout. For example, "U_Abmelden_30" gives 30 minutes.

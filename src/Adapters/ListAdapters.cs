@@ -495,13 +495,13 @@ namespace WelroTro.Adapters
 
 
 
-                Com.Github.Library.Bubbleview.BubbleTextView myTextImageView = view.FindViewById<Com.Github.Library.Bubbleview.BubbleTextView>(Resource.Id.BubbleTextView);
+                Com.Github.Library.Bubbleview.BubbleTextView bubbleTextView = view.FindViewById<Com.Github.Library.Bubbleview.BubbleTextView>(Resource.Id.BubbleTextView);
 
                 // With translation off, every bubble shows the timestamp, a blank line and the
                 // original Body.
                 if (WelroTro.Classes.clsDriverFunktionen.MessagingTranslation == false)
                 {
-                    myTextImageView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
+                    bubbleTextView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
                 }
                 else
                 {
@@ -512,11 +512,11 @@ namespace WelroTro.Adapters
                     {
                         if (list[position].BodyTranslated == "")
                         {
-                            myTextImageView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
+                            bubbleTextView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
                         }
                         else
                         {
-                            myTextImageView.Text = list[position].TimestampAnlage + "\n\n" + list[position].BodyTranslated;
+                            bubbleTextView.Text = list[position].TimestampAnlage + "\n\n" + list[position].BodyTranslated;
                         }
 
                     }
@@ -526,7 +526,7 @@ namespace WelroTro.Adapters
                         // text. Its bubble keeps the layout's default text.
                         if (list[position].Richtung == "G")
                         {
-                            myTextImageView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
+                            bubbleTextView.Text = list[position].TimestampAnlage + "\n\n" + list[position].Body;
                         }
 
                     }
