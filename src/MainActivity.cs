@@ -765,7 +765,7 @@ namespace WelroTro
                         FS_Check_OK_Fragment dialog = new FS_Check_OK_Fragment(strData[2]);
 
                         dialog.OnButtonOKCliced += FragmentOK_OnButtonOKCliced;
-                        var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+                        var transaction = SupportFragmentManager.BeginTransaction();
                         dialog.Cancelable = false;
                         dialog.Show(transaction, "Correct");
                     }
@@ -825,7 +825,7 @@ namespace WelroTro
                         FS_Check_OK_Fragment dialog = new FS_Check_OK_Fragment(strData[2]);
 
                         dialog.OnButtonOKCliced += FragmentOK_OnButtonOKCliced;
-                        var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+                        var transaction = SupportFragmentManager.BeginTransaction();
                         dialog.Cancelable = false;
                         dialog.Show(transaction, "Correct");
                     }
@@ -944,7 +944,7 @@ namespace WelroTro
             try
             {
                 progressDialogue = new ProgressDialogueFragment(status);
-                var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+                var transaction = SupportFragmentManager.BeginTransaction();
                 progressDialogue.Cancelable = false;
                 progressDialogue.Show(transaction, "Progress");
             }
@@ -976,7 +976,7 @@ namespace WelroTro
         {
             FalscheAngaben_Fragment dialog = new FalscheAngaben_Fragment(this.Resources.GetString(Resource.String.falsch));
 
-            var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+            var transaction = SupportFragmentManager.BeginTransaction();
             dialog.Cancelable = false;
             dialog.Show(transaction, "Correct");
         }
@@ -991,7 +991,7 @@ namespace WelroTro
 
             dialog.OnButtonCliced += Fragment_OK_OnButtonCliced;
 
-            var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+            var transaction = SupportFragmentManager.BeginTransaction();
             dialog.Cancelable = false;
             dialog.Show(transaction, "Correct");
         }
@@ -1011,7 +1011,7 @@ namespace WelroTro
 
             dialog.OnButtonCliced += Fragment_NOK_OnButtonCliced;
 
-            var transaction = (this as AndroidX.Fragment.App.FragmentActivity).SupportFragmentManager.BeginTransaction();
+            var transaction = SupportFragmentManager.BeginTransaction();
             dialog.Cancelable = false;
             dialog.Show(transaction, "Correct");
         }

@@ -241,7 +241,7 @@ namespace WelroTro.Activities
             // POST_NOTIFICATIONS is a runtime permission only from API 33 on. Below 33 the request
             // is skipped.
             String[] PERMISSIONS = { Manifest.Permission.PostNotifications };
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 33)
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Tiramisu)
             {
                 if (CheckSelfPermission(Android.Manifest.Permission.PostNotifications) != Permission.Granted)
                 {

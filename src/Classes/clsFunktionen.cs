@@ -103,7 +103,7 @@ namespace WelroTro.Classes
         /// <returns>Null ohne bekannten Standort oder ohne Berechtigung</returns>
         internal static Android.Locations.Location GetStandort(Android.App.Activity activity)
         {
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 23 && activity.CheckSelfPermission(Android.Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted)
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.M && activity.CheckSelfPermission(Android.Manifest.Permission.AccessFineLocation) != Android.Content.PM.Permission.Granted)
             {
                 activity.RequestPermissions(new[] { Android.Manifest.Permission.AccessFineLocation }, 0);
                 return null;
@@ -267,7 +267,7 @@ namespace WelroTro.Classes
         internal static int GetPixel(int dp)
         {
             DisplayMetrics displayMetrics = Android.App.Application.Context.Resources.DisplayMetrics;
-            int px = (int)Math.Round((double)(dp * (displayMetrics.Xdpi / (float)Android.Util.DisplayMetricsDensity.Medium)));
+            int px = (int)Math.Round(dp * (displayMetrics.Xdpi / (float)Android.Util.DisplayMetricsDensity.Medium));
             return px;
         }
     }

@@ -53,7 +53,7 @@ namespace Android.OS
         public static int MyPid() => 4711;
         public static void KillProcess(int pid) { if (pid == MyPid()) Android.Device.Device.Current?.Beenden(); }
     }
-    public enum BuildVersionCodes { Lollipop = 21, O = 26, Tiramisu = 33 }
+    public enum BuildVersionCodes { Lollipop = 21, M = 23, O = 26, Tiramisu = 33 }
     public static class Build { public static class VERSION { public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu; } }
 }
 
