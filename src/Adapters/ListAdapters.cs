@@ -267,7 +267,6 @@ namespace WelroTro.Adapters
 
 
 
-            ViewGroup.LayoutParams layoutParams = holder.myView.LayoutParameters;
 
         }
 

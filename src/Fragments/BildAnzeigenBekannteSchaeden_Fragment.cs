@@ -63,7 +63,6 @@ namespace WelroTro.Fragments
 
                 }
 
-                Android.Graphics.Drawables.BitmapDrawable b = new Android.Graphics.Drawables.BitmapDrawable(btMap);
                 imgView.SetImageBitmap(btMap);
             }
 

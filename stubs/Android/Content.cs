@@ -210,8 +210,6 @@ namespace Android.Locations
     }
 }
 
-namespace Android.Graphics.Drawables { public class BitmapDrawable { public BitmapDrawable(Bitmap bitmap) { } } }
-
 namespace Android.Graphics
 {
     public class Bitmap : Java.Lang.Object, Android.OS.IParcelable

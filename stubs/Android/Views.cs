@@ -27,7 +27,6 @@ namespace Android.Views
         public View FindViewById(int id) => Id == id ? this : Kinder.Select(k => k.FindViewById(id)).FirstOrDefault(v => v != null);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
         public void SetBackgroundResource(int id) { }
-        public ViewGroup.LayoutParams LayoutParameters { get; set; } = new ViewGroup.LayoutParams();
         public void SetBackgroundColor(Color color) { }
     }
 
@@ -35,7 +34,6 @@ namespace Android.Views
     {
         private readonly List<View> kinder = new List<View>();
         public ViewGroup(Context context) : base(context) { }
-        public class LayoutParams { public int Width, Height; }
         public override IEnumerable<View> Kinder => kinder;
         public int ChildCount => kinder.Count;
         public View GetChildAt(int index) => kinder[index];
